@@ -1,0 +1,1405 @@
+namespace DriverAutomationLibrary
+{
+    using System;
+    using System.Collections;
+    using System.Reflection;
+    using System.Runtime.CompilerServices;
+    using System.Runtime.InteropServices;
+    
+    /// <summary>
+    /// ComEventInterface ties this source interface to _IPrintJobEvents_Event and
+    /// _IPrintJobEvents_EventProvider, so the runtime routes event subscriptions on the COM object
+    /// through that provider.
+    /// </summary>
+    [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FUuid | TypeLibTypeFlags.FAggregatable)]
+    [Guid("2CF555F7-F0DD-5347-A1DF-FF38C262D76A")]
+    [ComEventInterface(typeof(_IPrintJobEvents_Event), typeof(_IPrintJobEvents_EventProvider))]
+    public interface _IPrintJobEvents
+    {
+        
+        // Methods are not available.
+    }
+    
+    /// <summary>
+    /// Each sink implements this dispatch interface, and the provider passes sinks of this type to
+    /// Advise.
+    /// </summary>
+    [Guid("FF2159BA-CB44-6F46-A72F-BE96A7BD379C")]
+    [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
+    internal interface _IPrintJobEvents_Event
+    {
+        
+        // Methods are not available.
+    }
+    
+    // 
+    // Delegates to the event member(s) on the event interface(s).
+    // 
+    // Event: OnJobStarted
+    [TypeLibType(TypeLibTypeFlags.FHidden)]
+    internal delegate void _IPrintJobEvents_OnJobStartedEventHandler(string JobId, int ParentPID, int PID, string PrinterName);
+    
+    // Event: OnJobPaused
+    [TypeLibType(TypeLibTypeFlags.FHidden)]
+    internal delegate void _IPrintJobEvents_OnJobPausedEventHandler(string JobId, int ParentPID, int PID, string PrinterName);
+    
+    // Event: OnJobResumed
+    [TypeLibType(TypeLibTypeFlags.FHidden)]
+    internal delegate void _IPrintJobEvents_OnJobResumedEventHandler(string JobId, int ParentPID, int PID, string PrinterName);
+    
+    // Event: OnJobCancelled
+    [TypeLibType(TypeLibTypeFlags.FHidden)]
+    internal delegate void _IPrintJobEvents_OnJobCancelledEventHandler(string JobId, int ParentPID, int PID, string PrinterName);
+    
+    // Event: OnJobSent
+    [TypeLibType(TypeLibTypeFlags.FHidden)]
+    internal delegate void _IPrintJobEvents_OnJobSentEventHandler(string JobId, int ParentPID, int PID, string PrinterName);
+    
+    // Event: OnJobPrinted
+    [TypeLibType(TypeLibTypeFlags.FHidden)]
+    internal delegate void _IPrintJobEvents_OnJobPrintedEventHandler(string JobId, int ParentPID, int PID, string PrinterName);
+    
+    // Event: OnJobCompleted
+    [TypeLibType(TypeLibTypeFlags.FHidden)]
+    internal delegate void _IPrintJobEvents_OnJobCompletedEventHandler(string JobId, int ParentPID, int PID, string PrinterName);
+    
+    // Event: OnJobError
+    [TypeLibType(TypeLibTypeFlags.FHidden)]
+    internal delegate void _IPrintJobEvents_OnJobErrorEventHandler(string JobId, int ParentPID, int PID, string PrinterName);
+    
+    // Event: OnJobFinalized
+    [TypeLibType(TypeLibTypeFlags.FHidden)]
+    internal delegate void _IPrintJobEvents_OnJobFinalizedEventHandler(string JobId, int ParentPID, int PID, string PrinterName);
+    
+    // Event: OnJobStatusChanged
+    [TypeLibType(TypeLibTypeFlags.FHidden)]
+    internal delegate void _IPrintJobEvents_OnJobStatusChangedEventHandler(string JobId, int ParentPID, int PID, string PrinterName);
+    
+    // Event: OnJobTotalPagesChanged
+    [TypeLibType(TypeLibTypeFlags.FHidden)]
+    internal delegate void _IPrintJobEvents_OnJobTotalPagesChangedEventHandler(string JobId, int ParentPID, int PID, string PrinterName);
+    
+    // Event: OnJobPagesPrintedChanged
+    [TypeLibType(TypeLibTypeFlags.FHidden)]
+    internal delegate void _IPrintJobEvents_OnJobPagesPrintedChangedEventHandler(string JobId, int ParentPID, int PID, string PrinterName);
+    
+    // Event: OnJobNameChanged
+    [TypeLibType(TypeLibTypeFlags.FHidden)]
+    internal delegate void _IPrintJobEvents_OnJobNameChangedEventHandler(string JobId, int ParentPID, int PID, string PrinterName);
+    
+    // Event: OnJobSizeChanged
+    [TypeLibType(TypeLibTypeFlags.FHidden)]
+    internal delegate void _IPrintJobEvents_OnJobSizeChangedEventHandler(string JobId, int ParentPID, int PID, string PrinterName);
+    
+    // Event: OnJobSpooled
+    [TypeLibType(TypeLibTypeFlags.FHidden)]
+    internal delegate void _IPrintJobEvents_OnJobSpooledEventHandler(string JobId, int ParentPID, int PID, string PrinterName);
+    
+    // Event: OnJobScheduleChanged
+    [TypeLibType(TypeLibTypeFlags.FHidden)]
+    internal delegate void _IPrintJobEvents_OnJobScheduleChangedEventHandler(string JobId, int ParentPID, int PID, string PrinterName);
+    
+    // Event: OnJobNotifyUserChanged
+    [TypeLibType(TypeLibTypeFlags.FHidden)]
+    internal delegate void _IPrintJobEvents_OnJobNotifyUserChangedEventHandler(string JobId, int ParentPID, int PID, string PrinterName);
+    
+    // Event: OnJobRestarted
+    [TypeLibType(TypeLibTypeFlags.FHidden)]
+    internal delegate void _IPrintJobEvents_OnJobRestartedEventHandler(string JobId, int ParentPID, int PID, string PrinterName);
+
+    [ComVisible(false)]
+    internal sealed partial class _IPrintJobEvents_EventProvider : _IPrintJobEvents_Event, IDisposable
+    {
+        #region Private methods
+
+        /// <summary>
+        /// Gets the connection point for the event interface and starts an empty sink list. Callers
+        /// hold the lock and call it only while m_ConnectionPoint is null, because a second call
+        /// would replace the list and lose the cookies of sinks already advised.
+        /// </summary>
+        private void Init()
+        {
+            System.Runtime.InteropServices.ComTypes.IConnectionPoint pCP = null;
+            Guid IID_Event;
+
+            IID_Event = new Guid("{F755F52C-DDF0-4753-A1DF-FF38C262D76A}");
+            // A failing HRESULT comes back as an exception and leaves both fields unchanged, so
+            // the next add tries again.
+            m_ConnectionPointContainer.FindConnectionPoint(ref IID_Event, out pCP);
+            m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)pCP;
+            m_aEventSinkHelpers = new ArrayList();
+        }
+
+        #endregion
+
+        #region Event's Definition
+
+        /// <summary>
+        /// Subscribes one OnJobStarted handler. Adding the same delegate twice creates two sinks,
+        /// and the handler is called once per sink.
+        /// </summary>
+        public void add_OnJobStarted(_IPrintJobEvents_OnJobStartedEventHandler handler)
+        {
+            // One lock on this instance covers every add and remove for all events. Registrations
+            // are serialized, and Init runs at most once per connection.
+            lock (this)
+            {
+                // The connection point is looked up on the first add and again after the last
+                // handler has been removed.
+                if (m_ConnectionPoint == null) 
+                    Init();
+
+                // Each handler gets its own sink and cookie, even when several handlers listen to
+                // the same event, so each one can be unadvised on its own.
+                _IPrintJobEvents_SinkHelper newSink = new _IPrintJobEvents_SinkHelper();
+                int cookie = 0;
+
+                // Advise runs before the sink is stored. If it throws, nothing is added to the
+                // list, and a connection point just opened by Init stays open with an empty list.
+                m_ConnectionPoint.Advise(newSink, out cookie);
+
+                // Unadvise needs this cookie later. Only one delegate field is set on this sink.
+                newSink.m_dwCookie = cookie;
+                newSink.m_OnJobStartedDelegate = handler;
+                m_aEventSinkHelpers.Add(newSink);
+            }
+        }
+
+        /// <summary>
+        /// Unsubscribes one OnJobStarted handler. The connection point is released once the shared
+        /// list is empty, whichever event its last handler belonged to.
+        /// </summary>
+        public void remove_OnJobStarted(_IPrintJobEvents_OnJobStartedEventHandler handler)
+        {
+            lock (this)
+            {
+                int count;
+                int i;
+                _IPrintJobEvents_SinkHelper sinkHelper;
+
+                // The list is null before the first add and after the last remove, so removing a
+                // handler that was never added, or removing it twice, does nothing.
+                if (m_aEventSinkHelpers == null) 
+                    return;
+
+                count = m_aEventSinkHelpers.Count;
+
+                for (i = 0; i < count; i++)
+                {
+                    sinkHelper = (_IPrintJobEvents_SinkHelper)m_aEventSinkHelpers[i];
+
+                    // Delegate.Equals compares target and method, so a new delegate built from the
+                    // same method on the same object matches the stored one. Sinks added for other
+                    // events have this field null and are skipped.
+                    if (sinkHelper.m_OnJobStartedDelegate != null && sinkHelper.m_OnJobStartedDelegate.Equals(handler) == true)
+                    {
+                        //remove this one from list
+                        m_aEventSinkHelpers.RemoveAt(i);
+
+                        // The sink is taken out of the list before Unadvise. If Unadvise throws,
+                        // the entry is already gone and this call does not release the connection
+                        // point.
+                        m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+
+                        // count was read before RemoveAt, so count == 1 here means the list has
+                        // just become empty. Releasing the connection point and nulling both
+                        // fields returns the provider to its starting state, and the next add of
+                        // any event calls Init again.
+                        if (count == 1)
+                        {
+                            //this is the last one, release the connection point too
+                            Marshal.ReleaseComObject(m_ConnectionPoint);
+
+                            m_ConnectionPoint = null;
+                            m_aEventSinkHelpers = null;
+                        }
+
+                        // Only the first matching sink is removed, so a handler added twice needs
+                        // two removes. Leaving the loop here also keeps i from running past the
+                        // list, which RemoveAt has just shortened while count still holds the old
+                        // size.
+                        break;
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// Same steps as add_OnJobStarted. This sink carries only the OnJobPaused handler.
+        /// </summary>
+        public void add_OnJobPaused(_IPrintJobEvents_OnJobPausedEventHandler handler)
+        {
+            lock (this)
+            {
+                if (m_ConnectionPoint == null) 
+                    Init();
+
+                _IPrintJobEvents_SinkHelper newSink = new _IPrintJobEvents_SinkHelper();
+                int cookie = 0;
+
+                m_ConnectionPoint.Advise(newSink, out cookie);
+
+                newSink.m_dwCookie = cookie;
+                newSink.m_OnJobPausedDelegate = handler;
+                m_aEventSinkHelpers.Add(newSink);
+            }
+        }
+
+        /// <summary>
+        /// Same steps as remove_OnJobStarted, matching on m_OnJobPausedDelegate.
+        /// </summary>
+        public void remove_OnJobPaused(_IPrintJobEvents_OnJobPausedEventHandler handler)
+        {
+            lock (this)
+            {
+                int count;
+                int i;
+                _IPrintJobEvents_SinkHelper sinkHelper;
+
+                if (m_aEventSinkHelpers == null) 
+                    return;
+
+                count = m_aEventSinkHelpers.Count;
+
+                for (i = 0; i < count; i++)
+                {
+                    sinkHelper = (_IPrintJobEvents_SinkHelper)m_aEventSinkHelpers[i];
+
+                    if (sinkHelper.m_OnJobPausedDelegate != null && sinkHelper.m_OnJobPausedDelegate.Equals(handler) == true)
+                    {
+                        //remove this one from list
+                        m_aEventSinkHelpers.RemoveAt(i);
+
+                        m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+
+                        if (count == 1)
+                        {
+                            //this is the last one, release the connection point too
+                            Marshal.ReleaseComObject(m_ConnectionPoint);
+
+                            m_ConnectionPoint = null;
+                            m_aEventSinkHelpers = null;
+                        }
+
+                        break;
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// Same steps as add_OnJobStarted. This sink carries only the OnJobResumed handler.
+        /// </summary>
+        public void add_OnJobResumed(_IPrintJobEvents_OnJobResumedEventHandler handler)
+        {
+            lock (this)
+            {
+                if (m_ConnectionPoint == null) 
+                    Init();
+
+                _IPrintJobEvents_SinkHelper newSink = new _IPrintJobEvents_SinkHelper();
+                int cookie = 0;
+
+                m_ConnectionPoint.Advise(newSink, out cookie);
+
+                newSink.m_dwCookie = cookie;
+                newSink.m_OnJobResumedDelegate = handler;
+                m_aEventSinkHelpers.Add(newSink);
+            }
+        }
+
+        /// <summary>
+        /// Same steps as remove_OnJobStarted, matching on m_OnJobResumedDelegate.
+        /// </summary>
+        public void remove_OnJobResumed(_IPrintJobEvents_OnJobResumedEventHandler handler)
+        {
+            lock (this)
+            {
+                int count;
+                int i;
+                _IPrintJobEvents_SinkHelper sinkHelper;
+
+                if (m_aEventSinkHelpers == null) 
+                    return;
+
+                count = m_aEventSinkHelpers.Count;
+
+                for (i = 0; i < count; i++)
+                {
+                    sinkHelper = (_IPrintJobEvents_SinkHelper)m_aEventSinkHelpers[i];
+
+                    if (sinkHelper.m_OnJobResumedDelegate != null && sinkHelper.m_OnJobResumedDelegate.Equals(handler) == true)
+                    {
+                        //remove this one from list
+                        m_aEventSinkHelpers.RemoveAt(i);
+
+                        m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+
+                        if (count == 1)
+                        {
+                            //this is the last one, release the connection point too
+                            Marshal.ReleaseComObject(m_ConnectionPoint);
+
+                            m_ConnectionPoint = null;
+                            m_aEventSinkHelpers = null;
+                        }
+
+                        break;
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// Same steps as add_OnJobStarted. This sink carries only the OnJobCancelled handler.
+        /// </summary>
+        public void add_OnJobCancelled(_IPrintJobEvents_OnJobCancelledEventHandler handler)
+        {
+            lock (this)
+            {
+                if (m_ConnectionPoint == null) 
+                    Init();
+
+                _IPrintJobEvents_SinkHelper newSink = new _IPrintJobEvents_SinkHelper();
+                int cookie = 0;
+
+                m_ConnectionPoint.Advise(newSink, out cookie);
+
+                newSink.m_dwCookie = cookie;
+                newSink.m_OnJobCancelledDelegate = handler;
+                m_aEventSinkHelpers.Add(newSink);
+            }
+        }
+
+        /// <summary>
+        /// Same steps as remove_OnJobStarted, matching on m_OnJobCancelledDelegate.
+        /// </summary>
+        public void remove_OnJobCancelled(_IPrintJobEvents_OnJobCancelledEventHandler handler)
+        {
+            lock (this)
+            {
+                int count;
+                int i;
+                _IPrintJobEvents_SinkHelper sinkHelper;
+
+                if (m_aEventSinkHelpers == null) 
+                    return;
+
+                count = m_aEventSinkHelpers.Count;
+
+                for (i = 0; i < count; i++)
+                {
+                    sinkHelper = (_IPrintJobEvents_SinkHelper)m_aEventSinkHelpers[i];
+
+                    if (sinkHelper.m_OnJobCancelledDelegate != null && sinkHelper.m_OnJobCancelledDelegate.Equals(handler) == true)
+                    {
+                        //remove this one from list
+                        m_aEventSinkHelpers.RemoveAt(i);
+
+                        m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+
+                        if (count == 1)
+                        {
+                            //this is the last one, release the connection point too
+                            Marshal.ReleaseComObject(m_ConnectionPoint);
+
+                            m_ConnectionPoint = null;
+                            m_aEventSinkHelpers = null;
+                        }
+
+                        break;
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// Same steps as add_OnJobStarted. This sink carries only the OnJobSent handler.
+        /// </summary>
+        public void add_OnJobSent(_IPrintJobEvents_OnJobSentEventHandler handler)
+        {
+            lock (this)
+            {
+                if (m_ConnectionPoint == null) 
+                    Init();
+
+                _IPrintJobEvents_SinkHelper newSink = new _IPrintJobEvents_SinkHelper();
+                int cookie = 0;
+
+                m_ConnectionPoint.Advise(newSink, out cookie);
+
+                newSink.m_dwCookie = cookie;
+                newSink.m_OnJobSentDelegate = handler;
+                m_aEventSinkHelpers.Add(newSink);
+            }
+        }
+
+        /// <summary>
+        /// Same steps as remove_OnJobStarted, matching on m_OnJobSentDelegate.
+        /// </summary>
+        public void remove_OnJobSent(_IPrintJobEvents_OnJobSentEventHandler handler)
+        {
+            lock (this)
+            {
+                int count;
+                int i;
+                _IPrintJobEvents_SinkHelper sinkHelper;
+
+                if (m_aEventSinkHelpers == null) 
+                    return;
+
+                count = m_aEventSinkHelpers.Count;
+
+                for (i = 0; i < count; i++)
+                {
+                    sinkHelper = (_IPrintJobEvents_SinkHelper)m_aEventSinkHelpers[i];
+
+                    if (sinkHelper.m_OnJobSentDelegate != null && sinkHelper.m_OnJobSentDelegate.Equals(handler) == true)
+                    {
+                        //remove this one from list
+                        m_aEventSinkHelpers.RemoveAt(i);
+
+                        m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+
+                        if (count == 1)
+                        {
+                            //this is the last one, release the connection point too
+                            Marshal.ReleaseComObject(m_ConnectionPoint);
+
+                            m_ConnectionPoint = null;
+                            m_aEventSinkHelpers = null;
+                        }
+
+                        break;
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// Same steps as add_OnJobStarted. This sink carries only the OnJobPrinted handler.
+        /// </summary>
+        public void add_OnJobPrinted(_IPrintJobEvents_OnJobPrintedEventHandler handler)
+        {
+            lock (this)
+            {
+                if (m_ConnectionPoint == null) 
+                    Init();
+
+                _IPrintJobEvents_SinkHelper newSink = new _IPrintJobEvents_SinkHelper();
+                int cookie = 0;
+
+                m_ConnectionPoint.Advise(newSink, out cookie);
+
+                newSink.m_dwCookie = cookie;
+                newSink.m_OnJobPrintedDelegate = handler;
+                m_aEventSinkHelpers.Add(newSink);
+            }
+        }
+
+        /// <summary>
+        /// Same steps as remove_OnJobStarted, matching on m_OnJobPrintedDelegate.
+        /// </summary>
+        public void remove_OnJobPrinted(_IPrintJobEvents_OnJobPrintedEventHandler handler)
+        {
+            lock (this)
+            {
+                int count;
+                int i;
+                _IPrintJobEvents_SinkHelper sinkHelper;
+
+                if (m_aEventSinkHelpers == null) 
+                    return;
+
+                count = m_aEventSinkHelpers.Count;
+
+                for (i = 0; i < count; i++)
+                {
+                    sinkHelper = (_IPrintJobEvents_SinkHelper)m_aEventSinkHelpers[i];
+
+                    if (sinkHelper.m_OnJobPrintedDelegate != null && sinkHelper.m_OnJobPrintedDelegate.Equals(handler) == true)
+                    {
+                        //remove this one from list
+                        m_aEventSinkHelpers.RemoveAt(i);
+
+                        m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+
+                        if (count == 1)
+                        {
+                            //this is the last one, release the connection point too
+                            Marshal.ReleaseComObject(m_ConnectionPoint);
+
+                            m_ConnectionPoint = null;
+                            m_aEventSinkHelpers = null;
+                        }
+
+                        break;
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// Same steps as add_OnJobStarted. This sink carries only the OnJobCompleted handler.
+        /// </summary>
+        public void add_OnJobCompleted(_IPrintJobEvents_OnJobCompletedEventHandler handler)
+        {
+            lock (this)
+            {
+                if (m_ConnectionPoint == null) 
+                    Init();
+
+                _IPrintJobEvents_SinkHelper newSink = new _IPrintJobEvents_SinkHelper();
+                int cookie = 0;
+
+                m_ConnectionPoint.Advise(newSink, out cookie);
+
+                newSink.m_dwCookie = cookie;
+                newSink.m_OnJobCompletedDelegate = handler;
+                m_aEventSinkHelpers.Add(newSink);
+            }
+        }
+
+        /// <summary>
+        /// Same steps as remove_OnJobStarted, matching on m_OnJobCompletedDelegate.
+        /// </summary>
+        public void remove_OnJobCompleted(_IPrintJobEvents_OnJobCompletedEventHandler handler)
+        {
+            lock (this)
+            {
+                int count;
+                int i;
+                _IPrintJobEvents_SinkHelper sinkHelper;
+
+                if (m_aEventSinkHelpers == null) 
+                    return;
+
+                count = m_aEventSinkHelpers.Count;
+
+                for (i = 0; i < count; i++)
+                {
+                    sinkHelper = (_IPrintJobEvents_SinkHelper)m_aEventSinkHelpers[i];
+
+                    if (sinkHelper.m_OnJobCompletedDelegate != null && sinkHelper.m_OnJobCompletedDelegate.Equals(handler) == true)
+                    {
+                        //remove this one from list
+                        m_aEventSinkHelpers.RemoveAt(i);
+
+                        m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+
+                        if (count == 1)
+                        {
+                            //this is the last one, release the connection point too
+                            Marshal.ReleaseComObject(m_ConnectionPoint);
+
+                            m_ConnectionPoint = null;
+                            m_aEventSinkHelpers = null;
+                        }
+
+                        break;
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// Same steps as add_OnJobStarted. This sink carries only the OnJobError handler.
+        /// </summary>
+        public void add_OnJobError(_IPrintJobEvents_OnJobErrorEventHandler handler)
+        {
+            lock (this)
+            {
+                if (m_ConnectionPoint == null) 
+                    Init();
+
+                _IPrintJobEvents_SinkHelper newSink = new _IPrintJobEvents_SinkHelper();
+                int cookie = 0;
+
+                m_ConnectionPoint.Advise(newSink, out cookie);
+
+                newSink.m_dwCookie = cookie;
+                newSink.m_OnJobErrorDelegate = handler;
+                m_aEventSinkHelpers.Add(newSink);
+            }
+        }
+
+        /// <summary>
+        /// Same steps as remove_OnJobStarted, matching on m_OnJobErrorDelegate.
+        /// </summary>
+        public void remove_OnJobError(_IPrintJobEvents_OnJobErrorEventHandler handler)
+        {
+            lock (this)
+            {
+                int count;
+                int i;
+                _IPrintJobEvents_SinkHelper sinkHelper;
+
+                if (m_aEventSinkHelpers == null) 
+                    return;
+
+                count = m_aEventSinkHelpers.Count;
+
+                for (i = 0; i < count; i++)
+                {
+                    sinkHelper = (_IPrintJobEvents_SinkHelper)m_aEventSinkHelpers[i];
+
+                    if (sinkHelper.m_OnJobErrorDelegate != null && sinkHelper.m_OnJobErrorDelegate.Equals(handler) == true)
+                    {
+                        //remove this one from list
+                        m_aEventSinkHelpers.RemoveAt(i);
+
+                        m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+
+                        if (count == 1)
+                        {
+                            //this is the last one, release the connection point too
+                            Marshal.ReleaseComObject(m_ConnectionPoint);
+
+                            m_ConnectionPoint = null;
+                            m_aEventSinkHelpers = null;
+                        }
+
+                        break;
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// Same steps as add_OnJobStarted. This sink carries only the OnJobFinalized handler.
+        /// </summary>
+        public void add_OnJobFinalized(_IPrintJobEvents_OnJobFinalizedEventHandler handler)
+        {
+            lock (this)
+            {
+                if (m_ConnectionPoint == null) 
+                    Init();
+
+                _IPrintJobEvents_SinkHelper newSink = new _IPrintJobEvents_SinkHelper();
+                int cookie = 0;
+
+                m_ConnectionPoint.Advise(newSink, out cookie);
+
+                newSink.m_dwCookie = cookie;
+                newSink.m_OnJobFinalizedDelegate = handler;
+                m_aEventSinkHelpers.Add(newSink);
+            }
+        }
+
+        /// <summary>
+        /// Same steps as remove_OnJobStarted, matching on m_OnJobFinalizedDelegate.
+        /// </summary>
+        public void remove_OnJobFinalized(_IPrintJobEvents_OnJobFinalizedEventHandler handler)
+        {
+            lock (this)
+            {
+                int count;
+                int i;
+                _IPrintJobEvents_SinkHelper sinkHelper;
+
+                if (m_aEventSinkHelpers == null) 
+                    return;
+
+                count = m_aEventSinkHelpers.Count;
+
+                for (i = 0; i < count; i++)
+                {
+                    sinkHelper = (_IPrintJobEvents_SinkHelper)m_aEventSinkHelpers[i];
+
+                    if (sinkHelper.m_OnJobFinalizedDelegate != null && sinkHelper.m_OnJobFinalizedDelegate.Equals(handler) == true)
+                    {
+                        //remove this one from list
+                        m_aEventSinkHelpers.RemoveAt(i);
+
+                        m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+
+                        if (count == 1)
+                        {
+                            //this is the last one, release the connection point too
+                            Marshal.ReleaseComObject(m_ConnectionPoint);
+
+                            m_ConnectionPoint = null;
+                            m_aEventSinkHelpers = null;
+                        }
+
+                        break;
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// Same steps as add_OnJobStarted. This sink carries only the OnJobStatusChanged handler.
+        /// </summary>
+        public void add_OnJobStatusChanged(_IPrintJobEvents_OnJobStatusChangedEventHandler handler)
+        {
+            lock (this)
+            {
+                if (m_ConnectionPoint == null) 
+                    Init();
+
+                _IPrintJobEvents_SinkHelper newSink = new _IPrintJobEvents_SinkHelper();
+                int cookie = 0;
+
+                m_ConnectionPoint.Advise(newSink, out cookie);
+
+                newSink.m_dwCookie = cookie;
+                newSink.m_OnJobStatusChangedDelegate = handler;
+                m_aEventSinkHelpers.Add(newSink);
+            }
+        }
+
+        /// <summary>
+        /// Same steps as remove_OnJobStarted, matching on m_OnJobStatusChangedDelegate.
+        /// </summary>
+        public void remove_OnJobStatusChanged(_IPrintJobEvents_OnJobStatusChangedEventHandler handler)
+        {
+            lock (this)
+            {
+                int count;
+                int i;
+                _IPrintJobEvents_SinkHelper sinkHelper;
+
+                if (m_aEventSinkHelpers == null) 
+                    return;
+
+                count = m_aEventSinkHelpers.Count;
+
+                for (i = 0; i < count; i++)
+                {
+                    sinkHelper = (_IPrintJobEvents_SinkHelper)m_aEventSinkHelpers[i];
+
+                    if (sinkHelper.m_OnJobStatusChangedDelegate != null && sinkHelper.m_OnJobStatusChangedDelegate.Equals(handler) == true)
+                    {
+                        //remove this one from list
+                        m_aEventSinkHelpers.RemoveAt(i);
+
+                        m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+
+                        if (count == 1)
+                        {
+                            //this is the last one, release the connection point too
+                            Marshal.ReleaseComObject(m_ConnectionPoint);
+
+                            m_ConnectionPoint = null;
+                            m_aEventSinkHelpers = null;
+                        }
+
+                        break;
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// Same steps as add_OnJobStarted. This sink carries only the OnJobTotalPagesChanged
+        /// handler.
+        /// </summary>
+        public void add_OnJobTotalPagesChanged(_IPrintJobEvents_OnJobTotalPagesChangedEventHandler handler)
+        {
+            lock (this)
+            {
+                if (m_ConnectionPoint == null) 
+                    Init();
+
+                _IPrintJobEvents_SinkHelper newSink = new _IPrintJobEvents_SinkHelper();
+                int cookie = 0;
+
+                m_ConnectionPoint.Advise(newSink, out cookie);
+
+                newSink.m_dwCookie = cookie;
+                newSink.m_OnJobTotalPagesChangedDelegate = handler;
+                m_aEventSinkHelpers.Add(newSink);
+            }
+        }
+
+        /// <summary>
+        /// Same steps as remove_OnJobStarted, matching on m_OnJobTotalPagesChangedDelegate.
+        /// </summary>
+        public void remove_OnJobTotalPagesChanged(_IPrintJobEvents_OnJobTotalPagesChangedEventHandler handler)
+        {
+            lock (this)
+            {
+                int count;
+                int i;
+                _IPrintJobEvents_SinkHelper sinkHelper;
+
+                if (m_aEventSinkHelpers == null) 
+                    return;
+
+                count = m_aEventSinkHelpers.Count;
+
+                for (i = 0; i < count; i++)
+                {
+                    sinkHelper = (_IPrintJobEvents_SinkHelper)m_aEventSinkHelpers[i];
+
+                    if (sinkHelper.m_OnJobTotalPagesChangedDelegate != null && sinkHelper.m_OnJobTotalPagesChangedDelegate.Equals(handler) == true)
+                    {
+                        //remove this one from list
+                        m_aEventSinkHelpers.RemoveAt(i);
+
+                        m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+
+                        if (count == 1)
+                        {
+                            //this is the last one, release the connection point too
+                            Marshal.ReleaseComObject(m_ConnectionPoint);
+
+                            m_ConnectionPoint = null;
+                            m_aEventSinkHelpers = null;
+                        }
+
+                        break;
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// Same steps as add_OnJobStarted. This sink carries only the OnJobPagesPrintedChanged
+        /// handler.
+        /// </summary>
+        public void add_OnJobPagesPrintedChanged(_IPrintJobEvents_OnJobPagesPrintedChangedEventHandler handler)
+        {
+            lock (this)
+            {
+                if (m_ConnectionPoint == null) 
+                    Init();
+
+                _IPrintJobEvents_SinkHelper newSink = new _IPrintJobEvents_SinkHelper();
+                int cookie = 0;
+
+                m_ConnectionPoint.Advise(newSink, out cookie);
+
+                newSink.m_dwCookie = cookie;
+                newSink.m_OnJobPagesPrintedChangedDelegate = handler;
+                m_aEventSinkHelpers.Add(newSink);
+            }
+        }
+
+        /// <summary>
+        /// Same steps as remove_OnJobStarted, matching on m_OnJobPagesPrintedChangedDelegate.
+        /// </summary>
+        public void remove_OnJobPagesPrintedChanged(_IPrintJobEvents_OnJobPagesPrintedChangedEventHandler handler)
+        {
+            lock (this)
+            {
+                int count;
+                int i;
+                _IPrintJobEvents_SinkHelper sinkHelper;
+
+                if (m_aEventSinkHelpers == null) 
+                    return;
+
+                count = m_aEventSinkHelpers.Count;
+
+                for (i = 0; i < count; i++)
+                {
+                    sinkHelper = (_IPrintJobEvents_SinkHelper)m_aEventSinkHelpers[i];
+
+                    if (sinkHelper.m_OnJobPagesPrintedChangedDelegate != null && sinkHelper.m_OnJobPagesPrintedChangedDelegate.Equals(handler) == true)
+                    {
+                        //remove this one from list
+                        m_aEventSinkHelpers.RemoveAt(i);
+
+                        m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+
+                        if (count == 1)
+                        {
+                            //this is the last one, release the connection point too
+                            Marshal.ReleaseComObject(m_ConnectionPoint);
+
+                            m_ConnectionPoint = null;
+                            m_aEventSinkHelpers = null;
+                        }
+
+                        break;
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// Same steps as add_OnJobStarted. This sink carries only the OnJobNameChanged handler.
+        /// </summary>
+        public void add_OnJobNameChanged(_IPrintJobEvents_OnJobNameChangedEventHandler handler)
+        {
+            lock (this)
+            {
+                if (m_ConnectionPoint == null) 
+                    Init();
+
+                _IPrintJobEvents_SinkHelper newSink = new _IPrintJobEvents_SinkHelper();
+                int cookie = 0;
+
+                m_ConnectionPoint.Advise(newSink, out cookie);
+
+                newSink.m_dwCookie = cookie;
+                newSink.m_OnJobNameChangedDelegate = handler;
+                m_aEventSinkHelpers.Add(newSink);
+            }
+        }
+
+        /// <summary>
+        /// Same steps as remove_OnJobStarted, matching on m_OnJobNameChangedDelegate.
+        /// </summary>
+        public void remove_OnJobNameChanged(_IPrintJobEvents_OnJobNameChangedEventHandler handler)
+        {
+            lock (this)
+            {
+                int count;
+                int i;
+                _IPrintJobEvents_SinkHelper sinkHelper;
+
+                if (m_aEventSinkHelpers == null) 
+                    return;
+
+                count = m_aEventSinkHelpers.Count;
+
+                for (i = 0; i < count; i++)
+                {
+                    sinkHelper = (_IPrintJobEvents_SinkHelper)m_aEventSinkHelpers[i];
+
+                    if (sinkHelper.m_OnJobNameChangedDelegate != null && sinkHelper.m_OnJobNameChangedDelegate.Equals(handler) == true)
+                    {
+                        //remove this one from list
+                        m_aEventSinkHelpers.RemoveAt(i);
+
+                        m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+
+                        if (count == 1)
+                        {
+                            //this is the last one, release the connection point too
+                            Marshal.ReleaseComObject(m_ConnectionPoint);
+
+                            m_ConnectionPoint = null;
+                            m_aEventSinkHelpers = null;
+                        }
+
+                        break;
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// Same steps as add_OnJobStarted. This sink carries only the OnJobSizeChanged handler.
+        /// </summary>
+        public void add_OnJobSizeChanged(_IPrintJobEvents_OnJobSizeChangedEventHandler handler)
+        {
+            lock (this)
+            {
+                if (m_ConnectionPoint == null) 
+                    Init();
+
+                _IPrintJobEvents_SinkHelper newSink = new _IPrintJobEvents_SinkHelper();
+                int cookie = 0;
+
+                m_ConnectionPoint.Advise(newSink, out cookie);
+
+                newSink.m_dwCookie = cookie;
+                newSink.m_OnJobSizeChangedDelegate = handler;
+                m_aEventSinkHelpers.Add(newSink);
+            }
+        }
+
+        /// <summary>
+        /// Same steps as remove_OnJobStarted, matching on m_OnJobSizeChangedDelegate.
+        /// </summary>
+        public void remove_OnJobSizeChanged(_IPrintJobEvents_OnJobSizeChangedEventHandler handler)
+        {
+            lock (this)
+            {
+                int count;
+                int i;
+                _IPrintJobEvents_SinkHelper sinkHelper;
+
+                if (m_aEventSinkHelpers == null) 
+                    return;
+
+                count = m_aEventSinkHelpers.Count;
+
+                for (i = 0; i < count; i++)
+                {
+                    sinkHelper = (_IPrintJobEvents_SinkHelper)m_aEventSinkHelpers[i];
+
+                    if (sinkHelper.m_OnJobSizeChangedDelegate != null && sinkHelper.m_OnJobSizeChangedDelegate.Equals(handler) == true)
+                    {
+                        //remove this one from list
+                        m_aEventSinkHelpers.RemoveAt(i);
+
+                        m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+
+                        if (count == 1)
+                        {
+                            //this is the last one, release the connection point too
+                            Marshal.ReleaseComObject(m_ConnectionPoint);
+
+                            m_ConnectionPoint = null;
+                            m_aEventSinkHelpers = null;
+                        }
+
+                        break;
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// Same steps as add_OnJobStarted. This sink carries only the OnJobSpooled handler.
+        /// </summary>
+        public void add_OnJobSpooled(_IPrintJobEvents_OnJobSpooledEventHandler handler)
+        {
+            lock (this)
+            {
+                if (m_ConnectionPoint == null) 
+                    Init();
+
+                _IPrintJobEvents_SinkHelper newSink = new _IPrintJobEvents_SinkHelper();
+                int cookie = 0;
+
+                m_ConnectionPoint.Advise(newSink, out cookie);
+
+                newSink.m_dwCookie = cookie;
+                newSink.m_OnJobSpooledDelegate = handler;
+                m_aEventSinkHelpers.Add(newSink);
+            }
+        }
+
+        /// <summary>
+        /// Same steps as remove_OnJobStarted, matching on m_OnJobSpooledDelegate.
+        /// </summary>
+        public void remove_OnJobSpooled(_IPrintJobEvents_OnJobSpooledEventHandler handler)
+        {
+            lock (this)
+            {
+                int count;
+                int i;
+                _IPrintJobEvents_SinkHelper sinkHelper;
+
+                if (m_aEventSinkHelpers == null) 
+                    return;
+
+                count = m_aEventSinkHelpers.Count;
+
+                for (i = 0; i < count; i++)
+                {
+                    sinkHelper = (_IPrintJobEvents_SinkHelper)m_aEventSinkHelpers[i];
+
+                    if (sinkHelper.m_OnJobSpooledDelegate != null && sinkHelper.m_OnJobSpooledDelegate.Equals(handler) == true)
+                    {
+                        //remove this one from list
+                        m_aEventSinkHelpers.RemoveAt(i);
+
+                        m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+
+                        if (count == 1)
+                        {
+                            //this is the last one, release the connection point too
+                            Marshal.ReleaseComObject(m_ConnectionPoint);
+
+                            m_ConnectionPoint = null;
+                            m_aEventSinkHelpers = null;
+                        }
+
+                        break;
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// Same steps as add_OnJobStarted. This sink carries only the OnJobScheduleChanged handler.
+        /// </summary>
+        public void add_OnJobScheduleChanged(_IPrintJobEvents_OnJobScheduleChangedEventHandler handler)
+        {
+            lock (this)
+            {
+                if (m_ConnectionPoint == null) 
+                    Init();
+
+                _IPrintJobEvents_SinkHelper newSink = new _IPrintJobEvents_SinkHelper();
+                int cookie = 0;
+
+                m_ConnectionPoint.Advise(newSink, out cookie);
+
+                newSink.m_dwCookie = cookie;
+                newSink.m_OnJobScheduleChangedDelegate = handler;
+                m_aEventSinkHelpers.Add(newSink);
+            }
+        }
+
+        /// <summary>
+        /// Same steps as remove_OnJobStarted, matching on m_OnJobScheduleChangedDelegate.
+        /// </summary>
+        public void remove_OnJobScheduleChanged(_IPrintJobEvents_OnJobScheduleChangedEventHandler handler)
+        {
+            lock (this)
+            {
+                int count;
+                int i;
+                _IPrintJobEvents_SinkHelper sinkHelper;
+
+                if (m_aEventSinkHelpers == null) 
+                    return;
+
+                count = m_aEventSinkHelpers.Count;
+
+                for (i = 0; i < count; i++)
+                {
+                    sinkHelper = (_IPrintJobEvents_SinkHelper)m_aEventSinkHelpers[i];
+
+                    if (sinkHelper.m_OnJobScheduleChangedDelegate != null && sinkHelper.m_OnJobScheduleChangedDelegate.Equals(handler) == true)
+                    {
+                        //remove this one from list
+                        m_aEventSinkHelpers.RemoveAt(i);
+
+                        m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+
+                        if (count == 1)
+                        {
+                            //this is the last one, release the connection point too
+                            Marshal.ReleaseComObject(m_ConnectionPoint);
+
+                            m_ConnectionPoint = null;
+                            m_aEventSinkHelpers = null;
+                        }
+
+                        break;
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// Same steps as add_OnJobStarted. This sink carries only the OnJobNotifyUserChanged
+        /// handler.
+        /// </summary>
+        public void add_OnJobNotifyUserChanged(_IPrintJobEvents_OnJobNotifyUserChangedEventHandler handler)
+        {
+            lock (this)
+            {
+                if (m_ConnectionPoint == null) 
+                    Init();
+
+                _IPrintJobEvents_SinkHelper newSink = new _IPrintJobEvents_SinkHelper();
+                int cookie = 0;
+
+                m_ConnectionPoint.Advise(newSink, out cookie);
+
+                newSink.m_dwCookie = cookie;
+                newSink.m_OnJobNotifyUserChangedDelegate = handler;
+                m_aEventSinkHelpers.Add(newSink);
+            }
+        }
+
+        /// <summary>
+        /// Same steps as remove_OnJobStarted, matching on m_OnJobNotifyUserChangedDelegate.
+        /// </summary>
+        public void remove_OnJobNotifyUserChanged(_IPrintJobEvents_OnJobNotifyUserChangedEventHandler handler)
+        {
+            lock (this)
+            {
+                int count;
+                int i;
+                _IPrintJobEvents_SinkHelper sinkHelper;
+
+                if (m_aEventSinkHelpers == null) 
+                    return;
+
+                count = m_aEventSinkHelpers.Count;
+
+                for (i = 0; i < count; i++)
+                {
+                    sinkHelper = (_IPrintJobEvents_SinkHelper)m_aEventSinkHelpers[i];
+
+                    if (sinkHelper.m_OnJobNotifyUserChangedDelegate != null && sinkHelper.m_OnJobNotifyUserChangedDelegate.Equals(handler) == true)
+                    {
+                        //remove this one from list
+                        m_aEventSinkHelpers.RemoveAt(i);
+
+                        m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+
+                        if (count == 1)
+                        {
+                            //this is the last one, release the connection point too
+                            Marshal.ReleaseComObject(m_ConnectionPoint);
+
+                            m_ConnectionPoint = null;
+                            m_aEventSinkHelpers = null;
+                        }
+
+                        break;
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// Same steps as add_OnJobStarted. This sink carries only the OnJobRestarted handler.
+        /// </summary>
+        public void add_OnJobRestarted(_IPrintJobEvents_OnJobRestartedEventHandler handler)
+        {
+            lock (this)
+            {
+                if (m_ConnectionPoint == null) 
+                    Init();
+
+                _IPrintJobEvents_SinkHelper newSink = new _IPrintJobEvents_SinkHelper();
+                int cookie = 0;
+
+                m_ConnectionPoint.Advise(newSink, out cookie);
+
+                newSink.m_dwCookie = cookie;
+                newSink.m_OnJobRestartedDelegate = handler;
+                m_aEventSinkHelpers.Add(newSink);
+            }
+        }
+
+        /// <summary>
+        /// Same steps as remove_OnJobStarted, matching on m_OnJobRestartedDelegate.
+        /// </summary>
+        public void remove_OnJobRestarted(_IPrintJobEvents_OnJobRestartedEventHandler handler)
+        {
+            lock (this)
+            {
+                int count;
+                int i;
+                _IPrintJobEvents_SinkHelper sinkHelper;
+
+                if (m_aEventSinkHelpers == null) 
+                    return;
+
+                count = m_aEventSinkHelpers.Count;
+
+                for (i = 0; i < count; i++)
+                {
+                    sinkHelper = (_IPrintJobEvents_SinkHelper)m_aEventSinkHelpers[i];
+
+                    if (sinkHelper.m_OnJobRestartedDelegate != null && sinkHelper.m_OnJobRestartedDelegate.Equals(handler) == true)
+                    {
+                        //remove this one from list
+                        m_aEventSinkHelpers.RemoveAt(i);
+
+                        m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+
+                        if (count == 1)
+                        {
+                            //this is the last one, release the connection point too
+                            Marshal.ReleaseComObject(m_ConnectionPoint);
+
+                            m_ConnectionPoint = null;
+                            m_aEventSinkHelpers = null;
+                        }
+
+                        break;
+                    }
+                }
+            }
+        }
+
+        #endregion
+
+        #region Events field
+
+        /// <summary>
+        /// Set only by the constructor. Init needs it on every reconnect.
+        /// </summary>
+        private System.Runtime.InteropServices.ComTypes.IConnectionPointContainer m_ConnectionPointContainer;	//the ConnectionPointContainer object
+        /// <summary>
+        /// Holds one _IPrintJobEvents_SinkHelper per registered handler, across all events. It and
+        /// m_ConnectionPoint are null together before the first add and after the last remove.
+        /// </summary>
+        private ArrayList m_aEventSinkHelpers;											//the sink object list
+        /// <summary>
+        /// Non-null exactly while at least one handler is advised, or after an add whose Advise
+        /// failed.
+        /// </summary>
+        private System.Runtime.InteropServices.ComTypes.IConnectionPoint m_ConnectionPoint;                  //the IConnectionPoint object
+
+        #endregion
+
+        /// <summary>
+        /// The cast throws InvalidCastException when obj does not expose IConnectionPointContainer.
+        /// A null obj passes the cast and fails only at the first add, inside Init.
+        /// </summary>
+        public _IPrintJobEvents_EventProvider(Object obj) 
+        {
+            m_ConnectionPointContainer = (System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)obj;
+        }
+
+        #region IDisposable Members
+
+        public void Dispose()
+        {
+            // C# cannot call Finalize directly, so it is called through reflection.
+            // MethodInfo.Invoke dispatches the virtual method to the most derived override for
+            // this instance.
+            typeof(object).GetMethod("Finalize", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(this, null);
+            // The finalizer has already run above, so the GC is told not to run it again.
+            GC.SuppressFinalize(this);
+        }
+
+        #endregion
+    }
+    
+    /// <summary>
+    /// Helper sink object for event _IPrintJobEvents (_IPrintJobEvents_Event)
+    /// </summary>
+    internal class _IPrintJobEvents_SinkHelper : _IPrintJobEvents_Event
+    {
+        /// <summary>
+        /// Cookie returned by Advise for this sink. The remove methods pass it to Unadvise.
+        /// </summary>
+        public int m_dwCookie;
+
+        /// <summary>
+        /// A sink made by an add method has exactly one of these fields set. The others stay null,
+        /// which is how the remove methods for other events skip it.
+        /// </summary>
+        public _IPrintJobEvents_OnJobStartedEventHandler m_OnJobStartedDelegate = null;
+        public _IPrintJobEvents_OnJobPausedEventHandler m_OnJobPausedDelegate = null;
+        public _IPrintJobEvents_OnJobResumedEventHandler m_OnJobResumedDelegate = null;
+        public _IPrintJobEvents_OnJobCancelledEventHandler m_OnJobCancelledDelegate = null;
+        public _IPrintJobEvents_OnJobSentEventHandler m_OnJobSentDelegate = null;
+        public _IPrintJobEvents_OnJobPrintedEventHandler m_OnJobPrintedDelegate = null;
+        public _IPrintJobEvents_OnJobCompletedEventHandler m_OnJobCompletedDelegate = null;
+        public _IPrintJobEvents_OnJobErrorEventHandler m_OnJobErrorDelegate = null;
+        public _IPrintJobEvents_OnJobFinalizedEventHandler m_OnJobFinalizedDelegate = null;
+        public _IPrintJobEvents_OnJobStatusChangedEventHandler m_OnJobStatusChangedDelegate = null;
+        public _IPrintJobEvents_OnJobTotalPagesChangedEventHandler m_OnJobTotalPagesChangedDelegate = null;
+        public _IPrintJobEvents_OnJobPagesPrintedChangedEventHandler m_OnJobPagesPrintedChangedDelegate = null;
+        public _IPrintJobEvents_OnJobNameChangedEventHandler m_OnJobNameChangedDelegate = null;
+        public _IPrintJobEvents_OnJobSizeChangedEventHandler m_OnJobSizeChangedDelegate = null;
+        public _IPrintJobEvents_OnJobSpooledEventHandler m_OnJobSpooledDelegate = null;
+        public _IPrintJobEvents_OnJobScheduleChangedEventHandler m_OnJobScheduleChangedDelegate = null;
+        public _IPrintJobEvents_OnJobNotifyUserChangedEventHandler m_OnJobNotifyUserChangedDelegate = null;
+        public _IPrintJobEvents_OnJobRestartedEventHandler m_OnJobRestartedDelegate = null;
+
+        /// <summary>
+        /// Drops the handler references when the sink is collected.
+        /// </summary>
+        ~_IPrintJobEvents_SinkHelper()
+        {
+            //get rid of this delegates
+            m_OnJobStartedDelegate = null;
+            m_OnJobPausedDelegate = null;
+            m_OnJobResumedDelegate = null;
+            m_OnJobCancelledDelegate = null;
+            m_OnJobSentDelegate = null;
+            m_OnJobPrintedDelegate = null;
+            m_OnJobCompletedDelegate = null;
+            m_OnJobErrorDelegate = null;
+            m_OnJobFinalizedDelegate = null;
+            m_OnJobStatusChangedDelegate = null;
+            m_OnJobTotalPagesChangedDelegate = null;
+            m_OnJobPagesPrintedChangedDelegate = null;
+            m_OnJobNameChangedDelegate = null;
+            m_OnJobSizeChangedDelegate = null;
+            m_OnJobSpooledDelegate = null;
+            m_OnJobScheduleChangedDelegate = null;
+            m_OnJobNotifyUserChangedDelegate = null;
+            m_OnJobRestartedDelegate = null;
+        }
+    }
+}
