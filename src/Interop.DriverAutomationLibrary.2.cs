@@ -11,7 +11,7 @@ namespace DriverAutomationLibrary
     /// _IPrintJobEvents_EventProvider, so the runtime routes event subscriptions on the COM object
     /// through that provider.
     /// </summary>
-    [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FUuid | TypeLibTypeFlags.FAggregatable)]
+    [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FAggregatable)]
     [Guid("2CF555F7-F0DD-5347-A1DF-FF38C262D76A")]
     [ComEventInterface(typeof(_IPrintJobEvents_Event), typeof(_IPrintJobEvents_EventProvider))]
     public interface _IPrintJobEvents
@@ -36,76 +36,150 @@ namespace DriverAutomationLibrary
     // Delegates to the event member(s) on the event interface(s).
     // 
     // Event: OnJobStarted
-    [TypeLibType(TypeLibTypeFlags.FHidden)]
-    internal delegate void _IPrintJobEvents_OnJobStartedEventHandler(string JobId, int ParentPID, int PID, string PrinterName);
+    public delegate void _IPrintJobEvents_OnJobStartedEventHandler(PrintJob job);
     
     // Event: OnJobPaused
-    [TypeLibType(TypeLibTypeFlags.FHidden)]
-    internal delegate void _IPrintJobEvents_OnJobPausedEventHandler(string JobId, int ParentPID, int PID, string PrinterName);
+    public delegate void _IPrintJobEvents_OnJobPausedEventHandler(PrintJob job);
     
     // Event: OnJobResumed
-    [TypeLibType(TypeLibTypeFlags.FHidden)]
-    internal delegate void _IPrintJobEvents_OnJobResumedEventHandler(string JobId, int ParentPID, int PID, string PrinterName);
+    public delegate void _IPrintJobEvents_OnJobResumedEventHandler(PrintJob job);
     
     // Event: OnJobCancelled
-    [TypeLibType(TypeLibTypeFlags.FHidden)]
-    internal delegate void _IPrintJobEvents_OnJobCancelledEventHandler(string JobId, int ParentPID, int PID, string PrinterName);
+    public delegate void _IPrintJobEvents_OnJobCancelledEventHandler(PrintJob job);
     
     // Event: OnJobSent
-    [TypeLibType(TypeLibTypeFlags.FHidden)]
-    internal delegate void _IPrintJobEvents_OnJobSentEventHandler(string JobId, int ParentPID, int PID, string PrinterName);
+    public delegate void _IPrintJobEvents_OnJobSentEventHandler(PrintJob job);
     
     // Event: OnJobPrinted
-    [TypeLibType(TypeLibTypeFlags.FHidden)]
-    internal delegate void _IPrintJobEvents_OnJobPrintedEventHandler(string JobId, int ParentPID, int PID, string PrinterName);
+    public delegate void _IPrintJobEvents_OnJobPrintedEventHandler(PrintJob job);
     
     // Event: OnJobCompleted
-    [TypeLibType(TypeLibTypeFlags.FHidden)]
-    internal delegate void _IPrintJobEvents_OnJobCompletedEventHandler(string JobId, int ParentPID, int PID, string PrinterName);
+    public delegate void _IPrintJobEvents_OnJobCompletedEventHandler(PrintJob job);
     
     // Event: OnJobError
-    [TypeLibType(TypeLibTypeFlags.FHidden)]
-    internal delegate void _IPrintJobEvents_OnJobErrorEventHandler(string JobId, int ParentPID, int PID, string PrinterName);
+    public delegate void _IPrintJobEvents_OnJobErrorEventHandler(PrintJob job, PrinterStatus printerStatus);
     
     // Event: OnJobFinalized
-    [TypeLibType(TypeLibTypeFlags.FHidden)]
-    internal delegate void _IPrintJobEvents_OnJobFinalizedEventHandler(string JobId, int ParentPID, int PID, string PrinterName);
+    public delegate void _IPrintJobEvents_OnJobFinalizedEventHandler(PrintJob job);
     
     // Event: OnJobStatusChanged
-    [TypeLibType(TypeLibTypeFlags.FHidden)]
-    internal delegate void _IPrintJobEvents_OnJobStatusChangedEventHandler(string JobId, int ParentPID, int PID, string PrinterName);
+    public delegate void _IPrintJobEvents_OnJobStatusChangedEventHandler(PrintJob job, PrintJobStatus status);
     
     // Event: OnJobTotalPagesChanged
-    [TypeLibType(TypeLibTypeFlags.FHidden)]
-    internal delegate void _IPrintJobEvents_OnJobTotalPagesChangedEventHandler(string JobId, int ParentPID, int PID, string PrinterName);
+    public delegate void _IPrintJobEvents_OnJobTotalPagesChangedEventHandler(PrintJob job, int oldValue, int newValue);
     
     // Event: OnJobPagesPrintedChanged
-    [TypeLibType(TypeLibTypeFlags.FHidden)]
-    internal delegate void _IPrintJobEvents_OnJobPagesPrintedChangedEventHandler(string JobId, int ParentPID, int PID, string PrinterName);
+    public delegate void _IPrintJobEvents_OnJobPagesPrintedChangedEventHandler(PrintJob job, int oldValue, int newValue);
     
     // Event: OnJobNameChanged
-    [TypeLibType(TypeLibTypeFlags.FHidden)]
-    internal delegate void _IPrintJobEvents_OnJobNameChangedEventHandler(string JobId, int ParentPID, int PID, string PrinterName);
+    public delegate void _IPrintJobEvents_OnJobNameChangedEventHandler(PrintJob job, string oldValue, string newValue);
     
     // Event: OnJobSizeChanged
-    [TypeLibType(TypeLibTypeFlags.FHidden)]
-    internal delegate void _IPrintJobEvents_OnJobSizeChangedEventHandler(string JobId, int ParentPID, int PID, string PrinterName);
+    public delegate void _IPrintJobEvents_OnJobSizeChangedEventHandler(PrintJob job, int oldValue, int newValue);
     
     // Event: OnJobSpooled
-    [TypeLibType(TypeLibTypeFlags.FHidden)]
-    internal delegate void _IPrintJobEvents_OnJobSpooledEventHandler(string JobId, int ParentPID, int PID, string PrinterName);
+    public delegate void _IPrintJobEvents_OnJobSpooledEventHandler(PrintJob job);
     
     // Event: OnJobScheduleChanged
-    [TypeLibType(TypeLibTypeFlags.FHidden)]
-    internal delegate void _IPrintJobEvents_OnJobScheduleChangedEventHandler(string JobId, int ParentPID, int PID, string PrinterName);
+    public delegate void _IPrintJobEvents_OnJobScheduleChangedEventHandler(PrintJob job, PrintJobSchedule schedule);
     
     // Event: OnJobNotifyUserChanged
-    [TypeLibType(TypeLibTypeFlags.FHidden)]
-    internal delegate void _IPrintJobEvents_OnJobNotifyUserChangedEventHandler(string JobId, int ParentPID, int PID, string PrinterName);
+    public delegate void _IPrintJobEvents_OnJobNotifyUserChangedEventHandler(PrintJob job, string oldValue, string newValue);
     
     // Event: OnJobRestarted
-    [TypeLibType(TypeLibTypeFlags.FHidden)]
-    internal delegate void _IPrintJobEvents_OnJobRestartedEventHandler(string JobId, int ParentPID, int PID, string PrinterName);
+    public delegate void _IPrintJobEvents_OnJobRestartedEventHandler(PrintJob job);
+
+    /// <summary>
+    /// Outgoing interface of the print queue. ComEventInterface ties it to _IPrintQueueEvents_Event
+    /// and _IPrintQueueEvents_EventProvider, as for _IPrintJobEvents.
+    /// </summary>
+    [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FAggregatable)]
+    [Guid("0F797B5C-D25A-4E67-B115-AF3639343EA0")]
+    [ComEventInterface(typeof(_IPrintQueueEvents_Event), typeof(_IPrintQueueEvents_EventProvider))]
+    public interface _IPrintQueueEvents
+    {
+        
+        // Methods are not available.
+    }
+    
+    [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
+    internal interface _IPrintQueueEvents_Event
+    {
+        
+        // Methods are not available.
+    }
+    
+    // 
+    // Delegates to the event member(s) on the event interface(s).
+    // 
+    // Event: OnJobStarted
+    public delegate void _IPrintQueueEvents_OnJobStartedEventHandler(PrintJob job);
+    
+    // Event: OnJobPaused
+    public delegate void _IPrintQueueEvents_OnJobPausedEventHandler(PrintJob job);
+    
+    // Event: OnJobResumed
+    public delegate void _IPrintQueueEvents_OnJobResumedEventHandler(PrintJob job);
+    
+    // Event: OnJobCancelled
+    public delegate void _IPrintQueueEvents_OnJobCancelledEventHandler(PrintJob job);
+    
+    // Event: OnJobSent
+    public delegate void _IPrintQueueEvents_OnJobSentEventHandler(PrintJob job);
+    
+    // Event: OnJobPrinted
+    public delegate void _IPrintQueueEvents_OnJobPrintedEventHandler(PrintJob job);
+    
+    // Event: OnJobCompleted
+    public delegate void _IPrintQueueEvents_OnJobCompletedEventHandler(PrintJob job);
+    
+    // Event: OnJobError
+    public delegate void _IPrintQueueEvents_OnJobErrorEventHandler(PrintJob job, PrinterStatus status);
+    
+    // Event: OnJobFinalized
+    public delegate void _IPrintQueueEvents_OnJobFinalizedEventHandler(PrintJob job);
+    
+    // Event: OnJobStatusChanged
+    public delegate void _IPrintQueueEvents_OnJobStatusChangedEventHandler(PrintJob job, PrintJobStatus status);
+    
+    // Event: OnJobTotalPagesChanged
+    public delegate void _IPrintQueueEvents_OnJobTotalPagesChangedEventHandler(PrintJob job, int oldValue, int newValue);
+    
+    // Event: OnJobPagesPrintedChanged
+    public delegate void _IPrintQueueEvents_OnJobPagesPrintedChangedEventHandler(PrintJob job, int oldValue, int newValue);
+    
+    // Event: OnJobNameChanged
+    public delegate void _IPrintQueueEvents_OnJobNameChangedEventHandler(PrintJob job, string oldValue, string newValue);
+    
+    // Event: OnJobSizeChanged
+    public delegate void _IPrintQueueEvents_OnJobSizeChangedEventHandler(PrintJob job, int oldValue, int newValue);
+    
+    // Event: OnJobSpooled
+    public delegate void _IPrintQueueEvents_OnJobSpooledEventHandler(PrintJob job);
+    
+    // Event: OnJobScheduleChanged
+    public delegate void _IPrintQueueEvents_OnJobScheduleChangedEventHandler(PrintJob job, PrintJobSchedule schedule);
+    
+    // Event: OnJobNotifyUserChanged
+    public delegate void _IPrintQueueEvents_OnJobNotifyUserChangedEventHandler(PrintJob job, string oldValue, string newValue);
+    
+    // Event: OnJobRestarted
+    public delegate void _IPrintQueueEvents_OnJobRestartedEventHandler(PrintJob job);
+    
+    // Event: OnPrintQueuePaused
+    public delegate void _IPrintQueueEvents_OnPrintQueuePausedEventHandler(PrintQueue queue);
+    
+    // Event: OnPrintQueueResumed
+    public delegate void _IPrintQueueEvents_OnPrintQueueResumedEventHandler(PrintQueue queue);
+    
+    // Event: OnPrintQueuePurged
+    public delegate void _IPrintQueueEvents_OnPrintQueuePurgedEventHandler(PrintQueue queue);
+    
+    // Event: OnDefaultJobScheduleChanged
+    public delegate void _IPrintQueueEvents_OnDefaultJobScheduleChangedEventHandler(PrintQueue queue, PrintJobSchedule schedule);
+    
+    // Event: OnJobNew
+    public delegate void _IPrintQueueEvents_OnJobNewEventHandler(PrintJob job);
 
     [ComVisible(false)]
     internal sealed partial class _IPrintJobEvents_EventProvider : _IPrintJobEvents_Event, IDisposable
@@ -1346,36 +1420,8 @@ namespace DriverAutomationLibrary
     /// <summary>
     /// Helper sink object for event _IPrintJobEvents (_IPrintJobEvents_Event)
     /// </summary>
-    internal class _IPrintJobEvents_SinkHelper : _IPrintJobEvents_Event
+    public partial class _IPrintJobEvents_SinkHelper : _IPrintJobEvents_Event
     {
-        /// <summary>
-        /// Cookie returned by Advise for this sink. The remove methods pass it to Unadvise.
-        /// </summary>
-        public int m_dwCookie;
-
-        /// <summary>
-        /// A sink made by an add method has exactly one of these fields set. The others stay null,
-        /// which is how the remove methods for other events skip it.
-        /// </summary>
-        public _IPrintJobEvents_OnJobStartedEventHandler m_OnJobStartedDelegate = null;
-        public _IPrintJobEvents_OnJobPausedEventHandler m_OnJobPausedDelegate = null;
-        public _IPrintJobEvents_OnJobResumedEventHandler m_OnJobResumedDelegate = null;
-        public _IPrintJobEvents_OnJobCancelledEventHandler m_OnJobCancelledDelegate = null;
-        public _IPrintJobEvents_OnJobSentEventHandler m_OnJobSentDelegate = null;
-        public _IPrintJobEvents_OnJobPrintedEventHandler m_OnJobPrintedDelegate = null;
-        public _IPrintJobEvents_OnJobCompletedEventHandler m_OnJobCompletedDelegate = null;
-        public _IPrintJobEvents_OnJobErrorEventHandler m_OnJobErrorDelegate = null;
-        public _IPrintJobEvents_OnJobFinalizedEventHandler m_OnJobFinalizedDelegate = null;
-        public _IPrintJobEvents_OnJobStatusChangedEventHandler m_OnJobStatusChangedDelegate = null;
-        public _IPrintJobEvents_OnJobTotalPagesChangedEventHandler m_OnJobTotalPagesChangedDelegate = null;
-        public _IPrintJobEvents_OnJobPagesPrintedChangedEventHandler m_OnJobPagesPrintedChangedDelegate = null;
-        public _IPrintJobEvents_OnJobNameChangedEventHandler m_OnJobNameChangedDelegate = null;
-        public _IPrintJobEvents_OnJobSizeChangedEventHandler m_OnJobSizeChangedDelegate = null;
-        public _IPrintJobEvents_OnJobSpooledEventHandler m_OnJobSpooledDelegate = null;
-        public _IPrintJobEvents_OnJobScheduleChangedEventHandler m_OnJobScheduleChangedDelegate = null;
-        public _IPrintJobEvents_OnJobNotifyUserChangedEventHandler m_OnJobNotifyUserChangedDelegate = null;
-        public _IPrintJobEvents_OnJobRestartedEventHandler m_OnJobRestartedDelegate = null;
-
         /// <summary>
         /// Drops the handler references when the sink is collected.
         /// </summary>

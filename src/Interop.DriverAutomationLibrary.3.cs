@@ -5,6 +5,21 @@ namespace DriverAutomationLibrary
     using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
 
+    [ComImport, Guid("57B5B520-013E-46FE-9EF4-8B0AEDD7A47A"), TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)]
+    public interface IPrintJob
+    {
+        [MethodImpl(MethodImplOptions.InternalCall), DispId(1)]
+        void Initialize([MarshalAs(UnmanagedType.BStr), In] string argPrinterName, [In] int argJobID);
+        [MethodImpl(MethodImplOptions.InternalCall), DispId(11)]
+        void Cancel();
+        [MethodImpl(MethodImplOptions.InternalCall), DispId(12)]
+        void Pause();
+        [MethodImpl(MethodImplOptions.InternalCall), DispId(13)]
+        void Resume();
+        [MethodImpl(MethodImplOptions.InternalCall), DispId(14)]
+        void Restart();
+    }
+
     /// <summary>
     /// Dual dispatch interface for the print-job collection; it derives from IEnumerable so a
     /// managed foreach walks the COM collection through the DISPID_NEWENUM member below.
@@ -324,5 +339,86 @@ namespace DriverAutomationLibrary
         public virtual extern void Remove([MarshalAs(UnmanagedType.Struct), In] object argPrinter);
         [MethodImpl(MethodImplOptions.InternalCall), DispId(14)]
         public virtual extern void RemoveAll();
+    }
+
+    /// <summary>
+    /// Coclass interfaces: each carries its I* interface's IID and names the class that
+    /// implements it.
+    /// </summary>
+    [ComImport, Guid("57B5B520-013E-46FE-9EF4-8B0AEDD7A47A"), CoClass(typeof(PrintJobClass))]
+    public interface PrintJob : IPrintJob
+    {
+    }
+
+    [ComImport, Guid("19DA4448-2C74-4F1F-A473-03EC1F35F474"), CoClass(typeof(PrintJobsClass))]
+    public interface PrintJobs : IPrintJobs
+    {
+    }
+
+    [ComImport, Guid("D34FF3FC-2C6B-4095-AD10-35FB4CF450D3"), CoClass(typeof(PrintQueueClass))]
+    public interface PrintQueue : IPrintQueue
+    {
+    }
+
+    [ComImport, Guid("32E5BC53-E1B0-4616-A538-762316CE6DDE"), CoClass(typeof(PrintServerClass))]
+    public interface PrintServer : IPrintServer
+    {
+    }
+
+    [ComImport, Guid("82A3C122-FC3A-4091-8736-E324336E31A0"), CoClass(typeof(PrinterClass))]
+    public interface Printer : IPrinter
+    {
+    }
+
+    [ComImport, Guid("C50FB9D8-4DA4-4BC0-B2B3-990193AC1647"), CoClass(typeof(PrintersClass))]
+    public interface Printers : IPrinters
+    {
+    }
+
+    [ComImport, Guid("BB2B0BD0-882E-4F5C-A50C-0CBCF73823DB"), CoClass(typeof(PrinterConfigurationClass))]
+    public interface PrinterConfiguration : IPrinterConfiguration
+    {
+    }
+
+    [ComImport, Guid("B3F98D94-76CC-4193-B810-A599D827D0A3"), CoClass(typeof(PrinterPortClass))]
+    public interface PrinterPort : IPrinterPort
+    {
+    }
+
+    [ComImport, Guid("FCEEC831-5ACE-4D74-A529-4C49965897FC")]
+    public interface QueryCommand
+    {
+    }
+
+    [ComImport, Guid("0D9B1457-7978-44AE-8697-737DB8E7DF2C")]
+    public interface QueryResponse
+    {
+    }
+
+    [ComImport, Guid("A00A7ABA-701F-4B65-9AC6-E2E94C6E7A57")]
+    public interface ImmediateCommand
+    {
+    }
+
+    public enum PrinterStatus
+    {
+    }
+
+    public enum PrintJobStatus
+    {
+    }
+
+    public enum PrintJobSchedule
+    {
+    }
+
+    [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
+    internal interface _IPrintServerEvents_Event
+    {
+    }
+
+    [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
+    internal interface _IPrinterEvents_Event
+    {
     }
 }

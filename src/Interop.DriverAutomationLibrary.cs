@@ -4,7 +4,7 @@ namespace DriverAutomationLibrary {
 
     [ClassInterface(ClassInterfaceType.None)]
     [TypeLibType(TypeLibTypeFlags.FHidden)]
-    public sealed class _IPrintJobEvents_SinkHelper : _IPrintJobEvents {
+    public sealed partial class _IPrintJobEvents_SinkHelper : _IPrintJobEvents {
         /// <summary>
         /// One delegate field per event. Each may hold a multicast chain of handlers, and null
         /// means nobody is listening.
