@@ -16,8 +16,24 @@ namespace DriverAutomationLibrary
     [ComEventInterface(typeof(_IPrintJobEvents_Event), typeof(_IPrintJobEvents_EventProvider))]
     public interface _IPrintJobEvents
     {
-        
-        // Methods are not available.
+        void OnJobStarted(PrintJob job);
+        void OnJobPaused(PrintJob job);
+        void OnJobResumed(PrintJob job);
+        void OnJobCancelled(PrintJob job);
+        void OnJobSent(PrintJob job);
+        void OnJobPrinted(PrintJob job);
+        void OnJobCompleted(PrintJob job);
+        void OnJobError(PrintJob job, PrinterStatus printerStatus);
+        void OnJobFinalized(PrintJob job);
+        void OnJobStatusChanged(PrintJob job, PrintJobStatus status);
+        void OnJobTotalPagesChanged(PrintJob job, int oldValue, int newValue);
+        void OnJobPagesPrintedChanged(PrintJob job, int oldValue, int newValue);
+        void OnJobNameChanged(PrintJob job, string oldValue, string newValue);
+        void OnJobSizeChanged(PrintJob job, int oldValue, int newValue);
+        void OnJobSpooled(PrintJob job);
+        void OnJobScheduleChanged(PrintJob job, PrintJobSchedule schedule);
+        void OnJobNotifyUserChanged(PrintJob job, string oldValue, string newValue);
+        void OnJobRestarted(PrintJob job);
     }
     
     /// <summary>
@@ -196,7 +212,7 @@ namespace DriverAutomationLibrary
             System.Runtime.InteropServices.ComTypes.IConnectionPoint pCP = null;
             Guid IID_Event;
 
-            IID_Event = new Guid("{F755F52C-DDF0-4753-A1DF-FF38C262D76A}");
+            IID_Event = new Guid("{2CF555F7-F0DD-5347-A1DF-FF38C262D76A}");
             // A failing HRESULT comes back as an exception and leaves both fields unchanged, so
             // the next add tries again.
             m_ConnectionPointContainer.FindConnectionPoint(ref IID_Event, out pCP);
