@@ -114,8 +114,29 @@ namespace DriverAutomationLibrary
     [ComEventInterface(typeof(_IPrintQueueEvents_Event), typeof(_IPrintQueueEvents_EventProvider))]
     public interface _IPrintQueueEvents
     {
-        
-        // Methods are not available.
+        void OnJobStarted(PrintJob job);
+        void OnJobPaused(PrintJob job);
+        void OnJobResumed(PrintJob job);
+        void OnJobCancelled(PrintJob job);
+        void OnJobSent(PrintJob job);
+        void OnJobPrinted(PrintJob job);
+        void OnJobCompleted(PrintJob job);
+        void OnJobError(PrintJob job, PrinterStatus status);
+        void OnJobFinalized(PrintJob job);
+        void OnJobStatusChanged(PrintJob job, PrintJobStatus status);
+        void OnJobTotalPagesChanged(PrintJob job, int oldValue, int newValue);
+        void OnJobPagesPrintedChanged(PrintJob job, int oldValue, int newValue);
+        void OnJobNameChanged(PrintJob job, string oldValue, string newValue);
+        void OnJobSizeChanged(PrintJob job, int oldValue, int newValue);
+        void OnJobSpooled(PrintJob job);
+        void OnJobScheduleChanged(PrintJob job, PrintJobSchedule schedule);
+        void OnJobNotifyUserChanged(PrintJob job, string oldValue, string newValue);
+        void OnJobRestarted(PrintJob job);
+        void OnPrintQueuePaused(PrintQueue queue);
+        void OnPrintQueueResumed(PrintQueue queue);
+        void OnPrintQueuePurged(PrintQueue queue);
+        void OnDefaultJobScheduleChanged(PrintQueue queue, PrintJobSchedule schedule);
+        void OnJobNew(PrintJob job);
     }
     
     [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
