@@ -1439,6 +1439,34 @@ namespace DriverAutomationLibrary
             m_ConnectionPointContainer = (System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)obj;
         }
 
+        /// <summary>
+        /// Unadvises every sink still listed and releases the connection point, as the last remove
+        /// does. Dispose runs it, and so does the garbage collector for a provider nobody disposed;
+        /// an exception escaping a finalizer would end the process, so every exception is dropped.
+        /// </summary>
+        ~_IPrintJobEvents_EventProvider()
+        {
+            try
+            {
+                lock (this)
+                {
+                    if (m_ConnectionPoint != null)
+                    {
+                        foreach (_IPrintJobEvents_SinkHelper sinkHelper in m_aEventSinkHelpers)
+                            m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+
+                        Marshal.ReleaseComObject(m_ConnectionPoint);
+
+                        m_ConnectionPoint = null;
+                        m_aEventSinkHelpers = null;
+                    }
+                }
+            }
+            catch (Exception)
+            {
+            }
+        }
+
         #region IDisposable Members
 
         public void Dispose()

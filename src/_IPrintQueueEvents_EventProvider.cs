@@ -1655,6 +1655,38 @@ namespace DriverAutomationLibrary
         }
 
         /// <summary>
+        /// Unadvises every helper still listed and releases the connection point, as the last
+        /// remove does. Dispose runs it, and so does the garbage collector for a provider nobody
+        /// disposed; an exception escaping a finalizer would end the process, so every exception
+        /// is dropped.
+        /// </summary>
+        ~_IPrintQueueEvents_EventProvider()
+        {
+            bool __synclock = false;
+            try
+            {
+                System.Threading.Monitor.Enter(this, ref __synclock);
+                if (m_ConnectionPoint != null)
+                {
+                    foreach (DriverAutomationLibrary._IPrintQueueEvents_SinkHelper oSinkHelper in m_aEventSinkHelpers)
+                    {
+                        m_ConnectionPoint.Unadvise(oSinkHelper.m_dwCookie);
+                    }
+                    System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+                    m_ConnectionPoint = null;
+                    m_aEventSinkHelpers = null;
+                }
+            }
+            catch (System.Exception)
+            {
+            }
+            finally
+            {
+                if (__synclock) System.Threading.Monitor.Exit(this);
+            }
+        }
+
+        /// <summary>
         /// Invoking Object.Finalize through reflection dispatches virtually, so whatever Finalize
         /// override the runtime type has runs now, on the calling thread; with no override it is
         /// Object.Finalize, which does nothing. SuppressFinalize afterwards keeps the garbage

@@ -50,6 +50,19 @@ public class PrintJobEventsTests
         Assert.Equal(new[] { "second" }, calls);
     }
 
+    [Fact]
+    public void DisposeUnadvisesEveryHandler()
+    {
+        _IPrintJobEvents_EventProvider provider = new _IPrintJobEvents_EventProvider(job);
+        provider.add_OnJobCancelled(First);
+        provider.add_OnJobRestarted(Second);
+
+        provider.Dispose();
+        job.Cancel();
+        job.Restart();
+        Assert.Empty(calls);
+    }
+
     private void First(PrintJob pausedJob) { calls.Add("first"); }
 
     private void Second(PrintJob pausedJob) { calls.Add("second"); }

@@ -42,6 +42,19 @@ public class PrintQueueEventsTests
         Assert.Equal(new[] { "second" }, calls);
     }
 
+    [Fact]
+    public void DisposeUnadvisesEveryHandler()
+    {
+        _IPrintQueueEvents_EventProvider provider = new _IPrintQueueEvents_EventProvider(queue);
+        provider.add_OnPrintQueuePaused(First);
+        provider.add_OnPrintQueuePurged(Second);
+
+        provider.Dispose();
+        queue.Pause();
+        queue.Purge();
+        Assert.Empty(calls);
+    }
+
     private void First(PrintQueue pausedQueue) { calls.Add("first"); }
 
     private void Second(PrintQueue pausedQueue) { calls.Add("second"); }
