@@ -33,11 +33,11 @@ namespace DriverAutomationLibrary
             System.Runtime.InteropServices.ComTypes.IConnectionPoint pCP = null;
             // Byte form of the outgoing interface's IID. It selects which connection point of the
             // container is used, and any change picks a different outgoing interface or none.
-            System.Guid g = new System.Guid(new byte[] {0x5c, 0x7b, 0x79, 0x0f, 0x5a, 0xd2, 0x67, 0x4e, 0xb1, 0x15, 0xaf, 0x36, 0x39, 0x34, 0x3e, 0xa0});
+            System.Guid IID_Event = new System.Guid(new byte[] {0x5c, 0x7b, 0x79, 0x0f, 0x5a, 0xd2, 0x67, 0x4e, 0xb1, 0x15, 0xaf, 0x36, 0x39, 0x34, 0x3e, 0xa0});
             // The ComTypes signature returns no HRESULT, so a container without this connection
             // point raises a COMException here. The list below is then never created and
             // m_ConnectionPoint stays null, so the next add tries again.
-            m_ConnectionPointContainer.FindConnectionPoint(ref g, out pCP);
+            m_ConnectionPointContainer.FindConnectionPoint(ref IID_Event, out pCP);
             m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint) pCP;
             // The list is created only after the lookup succeeded, so a helper list never exists
             // without a connection point.
@@ -49,7 +49,7 @@ namespace DriverAutomationLibrary
         /// added. Adding the same handler twice therefore gives two helpers and two cookies, and
         /// each one needs its own remove.
         /// </summary>
-        public void add_OnJobStarted (DriverAutomationLibrary._IPrintQueueEvents_OnJobStartedEventHandler NewSink)
+        public void add_OnJobStarted (DriverAutomationLibrary._IPrintQueueEvents_OnJobStartedEventHandler handler)
         {
             DriverAutomationLibrary._IPrintQueueEvents_SinkHelper oSinkHelper;
             int nCookie;
@@ -79,7 +79,7 @@ namespace DriverAutomationLibrary
                 oSinkHelper.m_dwCookie = nCookie;
                 // Only this event's delegate field is set and the helper's other fields stay null.
                 // That is what lets each remove method skip helpers that belong to other events.
-                oSinkHelper.m_OnJobStartedDelegate = NewSink;
+                oSinkHelper.m_OnJobStartedDelegate = handler;
                 // Listed only after Advise succeeded, so every listed helper holds a live cookie.
                 m_aEventSinkHelpers.Add(oSinkHelper);
             }
@@ -90,10 +90,10 @@ namespace DriverAutomationLibrary
         }
         /// <summary>
         /// Removes at most one subscription: the first helper, in add order, whose
-        /// m_OnJobStartedDelegate equals NewSink. An unknown handler, or a call before any add,
+        /// m_OnJobStartedDelegate equals handler. An unknown handler, or a call before any add,
         /// changes nothing and throws nothing.
         /// </summary>
-        public void remove_OnJobStarted (DriverAutomationLibrary._IPrintQueueEvents_OnJobStartedEventHandler NewSink)
+        public void remove_OnJobStarted (DriverAutomationLibrary._IPrintQueueEvents_OnJobStartedEventHandler handler)
         {
             int nCount;
             int nIndex;
@@ -114,7 +114,7 @@ namespace DriverAutomationLibrary
                         // Delegate Equals compares target and method, so a fresh delegate built
                         // from the same method on the same object matches the one that was added.
                         // Helpers of other events have this field null and are skipped.
-                        if (oSinkHelper.m_OnJobStartedDelegate != null && oSinkHelper.m_OnJobStartedDelegate.Equals(NewSink) == true)
+                        if (oSinkHelper.m_OnJobStartedDelegate != null && oSinkHelper.m_OnJobStartedDelegate.Equals(handler) == true)
                         {
                             // The helper leaves the list before Unadvise. If Unadvise throws, the
                             // entry is already gone and a repeated remove will not try the same
@@ -150,7 +150,7 @@ namespace DriverAutomationLibrary
         /// Same steps as add_OnJobStarted, but the new helper carries only m_OnJobPausedDelegate.
         /// The lock, list and connection point are shared with every other event.
         /// </summary>
-        public void add_OnJobPaused (DriverAutomationLibrary._IPrintQueueEvents_OnJobPausedEventHandler NewSink)
+        public void add_OnJobPaused (DriverAutomationLibrary._IPrintQueueEvents_OnJobPausedEventHandler handler)
         {
             DriverAutomationLibrary._IPrintQueueEvents_SinkHelper oSinkHelper;
             int nCookie;
@@ -167,7 +167,7 @@ namespace DriverAutomationLibrary
                 nCookie = 0;
                 m_ConnectionPoint.Advise(oSinkHelper, out nCookie);
                 oSinkHelper.m_dwCookie = nCookie;
-                oSinkHelper.m_OnJobPausedDelegate = NewSink;
+                oSinkHelper.m_OnJobPausedDelegate = handler;
                 m_aEventSinkHelpers.Add(oSinkHelper);
             }
             finally
@@ -179,7 +179,7 @@ namespace DriverAutomationLibrary
         /// Same steps as remove_OnJobStarted, matching on m_OnJobPausedDelegate only. If this was
         /// the last helper listed for any event, the shared connection point is released.
         /// </summary>
-        public void remove_OnJobPaused (DriverAutomationLibrary._IPrintQueueEvents_OnJobPausedEventHandler NewSink)
+        public void remove_OnJobPaused (DriverAutomationLibrary._IPrintQueueEvents_OnJobPausedEventHandler handler)
         {
             int nCount;
             int nIndex;
@@ -194,7 +194,7 @@ namespace DriverAutomationLibrary
                     for(nIndex = 0; nIndex < nCount; nIndex++)
                     {
                         oSinkHelper = (DriverAutomationLibrary._IPrintQueueEvents_SinkHelper) (m_aEventSinkHelpers[nIndex]);
-                        if (oSinkHelper.m_OnJobPausedDelegate != null && oSinkHelper.m_OnJobPausedDelegate.Equals(NewSink) == true)
+                        if (oSinkHelper.m_OnJobPausedDelegate != null && oSinkHelper.m_OnJobPausedDelegate.Equals(handler) == true)
                         {
                             m_aEventSinkHelpers.RemoveAt(nIndex);
                             m_ConnectionPoint.Unadvise(oSinkHelper.m_dwCookie);
@@ -218,7 +218,7 @@ namespace DriverAutomationLibrary
         /// <summary>
         /// Same steps as add_OnJobStarted; the helper holds only m_OnJobResumedDelegate.
         /// </summary>
-        public void add_OnJobResumed (DriverAutomationLibrary._IPrintQueueEvents_OnJobResumedEventHandler NewSink)
+        public void add_OnJobResumed (DriverAutomationLibrary._IPrintQueueEvents_OnJobResumedEventHandler handler)
         {
             DriverAutomationLibrary._IPrintQueueEvents_SinkHelper oSinkHelper;
             int nCookie;
@@ -235,7 +235,7 @@ namespace DriverAutomationLibrary
                 nCookie = 0;
                 m_ConnectionPoint.Advise(oSinkHelper, out nCookie);
                 oSinkHelper.m_dwCookie = nCookie;
-                oSinkHelper.m_OnJobResumedDelegate = NewSink;
+                oSinkHelper.m_OnJobResumedDelegate = handler;
                 m_aEventSinkHelpers.Add(oSinkHelper);
             }
             finally
@@ -247,7 +247,7 @@ namespace DriverAutomationLibrary
         /// Same steps as remove_OnJobStarted, matching m_OnJobResumedDelegate. A handler added
         /// under another event is never matched here.
         /// </summary>
-        public void remove_OnJobResumed (DriverAutomationLibrary._IPrintQueueEvents_OnJobResumedEventHandler NewSink)
+        public void remove_OnJobResumed (DriverAutomationLibrary._IPrintQueueEvents_OnJobResumedEventHandler handler)
         {
             int nCount;
             int nIndex;
@@ -262,7 +262,7 @@ namespace DriverAutomationLibrary
                     for(nIndex = 0; nIndex < nCount; nIndex++)
                     {
                         oSinkHelper = (DriverAutomationLibrary._IPrintQueueEvents_SinkHelper) (m_aEventSinkHelpers[nIndex]);
-                        if (oSinkHelper.m_OnJobResumedDelegate != null && oSinkHelper.m_OnJobResumedDelegate.Equals(NewSink) == true)
+                        if (oSinkHelper.m_OnJobResumedDelegate != null && oSinkHelper.m_OnJobResumedDelegate.Equals(handler) == true)
                         {
                             m_aEventSinkHelpers.RemoveAt(nIndex);
                             m_ConnectionPoint.Unadvise(oSinkHelper.m_dwCookie);
@@ -286,7 +286,7 @@ namespace DriverAutomationLibrary
         /// <summary>
         /// Same steps as add_OnJobStarted; the helper holds only m_OnJobCancelledDelegate.
         /// </summary>
-        public void add_OnJobCancelled (DriverAutomationLibrary._IPrintQueueEvents_OnJobCancelledEventHandler NewSink)
+        public void add_OnJobCancelled (DriverAutomationLibrary._IPrintQueueEvents_OnJobCancelledEventHandler handler)
         {
             DriverAutomationLibrary._IPrintQueueEvents_SinkHelper oSinkHelper;
             int nCookie;
@@ -303,7 +303,7 @@ namespace DriverAutomationLibrary
                 nCookie = 0;
                 m_ConnectionPoint.Advise(oSinkHelper, out nCookie);
                 oSinkHelper.m_dwCookie = nCookie;
-                oSinkHelper.m_OnJobCancelledDelegate = NewSink;
+                oSinkHelper.m_OnJobCancelledDelegate = handler;
                 m_aEventSinkHelpers.Add(oSinkHelper);
             }
             finally
@@ -315,7 +315,7 @@ namespace DriverAutomationLibrary
         /// Same steps as remove_OnJobStarted, matching m_OnJobCancelledDelegate. One call undoes
         /// one add.
         /// </summary>
-        public void remove_OnJobCancelled (DriverAutomationLibrary._IPrintQueueEvents_OnJobCancelledEventHandler NewSink)
+        public void remove_OnJobCancelled (DriverAutomationLibrary._IPrintQueueEvents_OnJobCancelledEventHandler handler)
         {
             int nCount;
             int nIndex;
@@ -330,7 +330,7 @@ namespace DriverAutomationLibrary
                     for(nIndex = 0; nIndex < nCount; nIndex++)
                     {
                         oSinkHelper = (DriverAutomationLibrary._IPrintQueueEvents_SinkHelper) (m_aEventSinkHelpers[nIndex]);
-                        if (oSinkHelper.m_OnJobCancelledDelegate != null && oSinkHelper.m_OnJobCancelledDelegate.Equals(NewSink) == true)
+                        if (oSinkHelper.m_OnJobCancelledDelegate != null && oSinkHelper.m_OnJobCancelledDelegate.Equals(handler) == true)
                         {
                             m_aEventSinkHelpers.RemoveAt(nIndex);
                             m_ConnectionPoint.Unadvise(oSinkHelper.m_dwCookie);
@@ -354,7 +354,7 @@ namespace DriverAutomationLibrary
         /// <summary>
         /// Same steps as add_OnJobStarted; the helper holds only m_OnJobSentDelegate.
         /// </summary>
-        public void add_OnJobSent (DriverAutomationLibrary._IPrintQueueEvents_OnJobSentEventHandler NewSink)
+        public void add_OnJobSent (DriverAutomationLibrary._IPrintQueueEvents_OnJobSentEventHandler handler)
         {
             DriverAutomationLibrary._IPrintQueueEvents_SinkHelper oSinkHelper;
             int nCookie;
@@ -371,7 +371,7 @@ namespace DriverAutomationLibrary
                 nCookie = 0;
                 m_ConnectionPoint.Advise(oSinkHelper, out nCookie);
                 oSinkHelper.m_dwCookie = nCookie;
-                oSinkHelper.m_OnJobSentDelegate = NewSink;
+                oSinkHelper.m_OnJobSentDelegate = handler;
                 m_aEventSinkHelpers.Add(oSinkHelper);
             }
             finally
@@ -383,7 +383,7 @@ namespace DriverAutomationLibrary
         /// Same steps as remove_OnJobStarted, matching m_OnJobSentDelegate. It closes the shared
         /// connection point when the list empties.
         /// </summary>
-        public void remove_OnJobSent (DriverAutomationLibrary._IPrintQueueEvents_OnJobSentEventHandler NewSink)
+        public void remove_OnJobSent (DriverAutomationLibrary._IPrintQueueEvents_OnJobSentEventHandler handler)
         {
             int nCount;
             int nIndex;
@@ -398,7 +398,7 @@ namespace DriverAutomationLibrary
                     for(nIndex = 0; nIndex < nCount; nIndex++)
                     {
                         oSinkHelper = (DriverAutomationLibrary._IPrintQueueEvents_SinkHelper) (m_aEventSinkHelpers[nIndex]);
-                        if (oSinkHelper.m_OnJobSentDelegate != null && oSinkHelper.m_OnJobSentDelegate.Equals(NewSink) == true)
+                        if (oSinkHelper.m_OnJobSentDelegate != null && oSinkHelper.m_OnJobSentDelegate.Equals(handler) == true)
                         {
                             m_aEventSinkHelpers.RemoveAt(nIndex);
                             m_ConnectionPoint.Unadvise(oSinkHelper.m_dwCookie);
@@ -422,7 +422,7 @@ namespace DriverAutomationLibrary
         /// <summary>
         /// Same steps as add_OnJobStarted; the helper holds only m_OnJobPrintedDelegate.
         /// </summary>
-        public void add_OnJobPrinted (DriverAutomationLibrary._IPrintQueueEvents_OnJobPrintedEventHandler NewSink)
+        public void add_OnJobPrinted (DriverAutomationLibrary._IPrintQueueEvents_OnJobPrintedEventHandler handler)
         {
             DriverAutomationLibrary._IPrintQueueEvents_SinkHelper oSinkHelper;
             int nCookie;
@@ -439,7 +439,7 @@ namespace DriverAutomationLibrary
                 nCookie = 0;
                 m_ConnectionPoint.Advise(oSinkHelper, out nCookie);
                 oSinkHelper.m_dwCookie = nCookie;
-                oSinkHelper.m_OnJobPrintedDelegate = NewSink;
+                oSinkHelper.m_OnJobPrintedDelegate = handler;
                 m_aEventSinkHelpers.Add(oSinkHelper);
             }
             finally
@@ -451,7 +451,7 @@ namespace DriverAutomationLibrary
         /// Same steps as remove_OnJobStarted, matching m_OnJobPrintedDelegate. One call undoes one
         /// add.
         /// </summary>
-        public void remove_OnJobPrinted (DriverAutomationLibrary._IPrintQueueEvents_OnJobPrintedEventHandler NewSink)
+        public void remove_OnJobPrinted (DriverAutomationLibrary._IPrintQueueEvents_OnJobPrintedEventHandler handler)
         {
             int nCount;
             int nIndex;
@@ -466,7 +466,7 @@ namespace DriverAutomationLibrary
                     for(nIndex = 0; nIndex < nCount; nIndex++)
                     {
                         oSinkHelper = (DriverAutomationLibrary._IPrintQueueEvents_SinkHelper) (m_aEventSinkHelpers[nIndex]);
-                        if (oSinkHelper.m_OnJobPrintedDelegate != null && oSinkHelper.m_OnJobPrintedDelegate.Equals(NewSink) == true)
+                        if (oSinkHelper.m_OnJobPrintedDelegate != null && oSinkHelper.m_OnJobPrintedDelegate.Equals(handler) == true)
                         {
                             m_aEventSinkHelpers.RemoveAt(nIndex);
                             m_ConnectionPoint.Unadvise(oSinkHelper.m_dwCookie);
@@ -490,7 +490,7 @@ namespace DriverAutomationLibrary
         /// <summary>
         /// Same steps as add_OnJobStarted; the helper holds only m_OnJobCompletedDelegate.
         /// </summary>
-        public void add_OnJobCompleted (DriverAutomationLibrary._IPrintQueueEvents_OnJobCompletedEventHandler NewSink)
+        public void add_OnJobCompleted (DriverAutomationLibrary._IPrintQueueEvents_OnJobCompletedEventHandler handler)
         {
             DriverAutomationLibrary._IPrintQueueEvents_SinkHelper oSinkHelper;
             int nCookie;
@@ -507,7 +507,7 @@ namespace DriverAutomationLibrary
                 nCookie = 0;
                 m_ConnectionPoint.Advise(oSinkHelper, out nCookie);
                 oSinkHelper.m_dwCookie = nCookie;
-                oSinkHelper.m_OnJobCompletedDelegate = NewSink;
+                oSinkHelper.m_OnJobCompletedDelegate = handler;
                 m_aEventSinkHelpers.Add(oSinkHelper);
             }
             finally
@@ -519,7 +519,7 @@ namespace DriverAutomationLibrary
         /// Same steps as remove_OnJobStarted, matching m_OnJobCompletedDelegate. A handler added
         /// under another event is never matched here.
         /// </summary>
-        public void remove_OnJobCompleted (DriverAutomationLibrary._IPrintQueueEvents_OnJobCompletedEventHandler NewSink)
+        public void remove_OnJobCompleted (DriverAutomationLibrary._IPrintQueueEvents_OnJobCompletedEventHandler handler)
         {
             int nCount;
             int nIndex;
@@ -534,7 +534,7 @@ namespace DriverAutomationLibrary
                     for(nIndex = 0; nIndex < nCount; nIndex++)
                     {
                         oSinkHelper = (DriverAutomationLibrary._IPrintQueueEvents_SinkHelper) (m_aEventSinkHelpers[nIndex]);
-                        if (oSinkHelper.m_OnJobCompletedDelegate != null && oSinkHelper.m_OnJobCompletedDelegate.Equals(NewSink) == true)
+                        if (oSinkHelper.m_OnJobCompletedDelegate != null && oSinkHelper.m_OnJobCompletedDelegate.Equals(handler) == true)
                         {
                             m_aEventSinkHelpers.RemoveAt(nIndex);
                             m_ConnectionPoint.Unadvise(oSinkHelper.m_dwCookie);
@@ -558,7 +558,7 @@ namespace DriverAutomationLibrary
         /// <summary>
         /// Same steps as add_OnJobStarted; the helper holds only m_OnJobErrorDelegate.
         /// </summary>
-        public void add_OnJobError (DriverAutomationLibrary._IPrintQueueEvents_OnJobErrorEventHandler NewSink)
+        public void add_OnJobError (DriverAutomationLibrary._IPrintQueueEvents_OnJobErrorEventHandler handler)
         {
             DriverAutomationLibrary._IPrintQueueEvents_SinkHelper oSinkHelper;
             int nCookie;
@@ -575,7 +575,7 @@ namespace DriverAutomationLibrary
                 nCookie = 0;
                 m_ConnectionPoint.Advise(oSinkHelper, out nCookie);
                 oSinkHelper.m_dwCookie = nCookie;
-                oSinkHelper.m_OnJobErrorDelegate = NewSink;
+                oSinkHelper.m_OnJobErrorDelegate = handler;
                 m_aEventSinkHelpers.Add(oSinkHelper);
             }
             finally
@@ -587,7 +587,7 @@ namespace DriverAutomationLibrary
         /// Same steps as remove_OnJobStarted, matching m_OnJobErrorDelegate. It closes the shared
         /// connection point when the list empties.
         /// </summary>
-        public void remove_OnJobError (DriverAutomationLibrary._IPrintQueueEvents_OnJobErrorEventHandler NewSink)
+        public void remove_OnJobError (DriverAutomationLibrary._IPrintQueueEvents_OnJobErrorEventHandler handler)
         {
             int nCount;
             int nIndex;
@@ -602,7 +602,7 @@ namespace DriverAutomationLibrary
                     for(nIndex = 0; nIndex < nCount; nIndex++)
                     {
                         oSinkHelper = (DriverAutomationLibrary._IPrintQueueEvents_SinkHelper) (m_aEventSinkHelpers[nIndex]);
-                        if (oSinkHelper.m_OnJobErrorDelegate != null && oSinkHelper.m_OnJobErrorDelegate.Equals(NewSink) == true)
+                        if (oSinkHelper.m_OnJobErrorDelegate != null && oSinkHelper.m_OnJobErrorDelegate.Equals(handler) == true)
                         {
                             m_aEventSinkHelpers.RemoveAt(nIndex);
                             m_ConnectionPoint.Unadvise(oSinkHelper.m_dwCookie);
@@ -626,7 +626,7 @@ namespace DriverAutomationLibrary
         /// <summary>
         /// Same steps as add_OnJobStarted; the helper holds only m_OnJobFinalizedDelegate.
         /// </summary>
-        public void add_OnJobFinalized (DriverAutomationLibrary._IPrintQueueEvents_OnJobFinalizedEventHandler NewSink)
+        public void add_OnJobFinalized (DriverAutomationLibrary._IPrintQueueEvents_OnJobFinalizedEventHandler handler)
         {
             DriverAutomationLibrary._IPrintQueueEvents_SinkHelper oSinkHelper;
             int nCookie;
@@ -643,7 +643,7 @@ namespace DriverAutomationLibrary
                 nCookie = 0;
                 m_ConnectionPoint.Advise(oSinkHelper, out nCookie);
                 oSinkHelper.m_dwCookie = nCookie;
-                oSinkHelper.m_OnJobFinalizedDelegate = NewSink;
+                oSinkHelper.m_OnJobFinalizedDelegate = handler;
                 m_aEventSinkHelpers.Add(oSinkHelper);
             }
             finally
@@ -655,7 +655,7 @@ namespace DriverAutomationLibrary
         /// Same steps as remove_OnJobStarted, matching m_OnJobFinalizedDelegate. One call undoes
         /// one add.
         /// </summary>
-        public void remove_OnJobFinalized (DriverAutomationLibrary._IPrintQueueEvents_OnJobFinalizedEventHandler NewSink)
+        public void remove_OnJobFinalized (DriverAutomationLibrary._IPrintQueueEvents_OnJobFinalizedEventHandler handler)
         {
             int nCount;
             int nIndex;
@@ -670,7 +670,7 @@ namespace DriverAutomationLibrary
                     for(nIndex = 0; nIndex < nCount; nIndex++)
                     {
                         oSinkHelper = (DriverAutomationLibrary._IPrintQueueEvents_SinkHelper) (m_aEventSinkHelpers[nIndex]);
-                        if (oSinkHelper.m_OnJobFinalizedDelegate != null && oSinkHelper.m_OnJobFinalizedDelegate.Equals(NewSink) == true)
+                        if (oSinkHelper.m_OnJobFinalizedDelegate != null && oSinkHelper.m_OnJobFinalizedDelegate.Equals(handler) == true)
                         {
                             m_aEventSinkHelpers.RemoveAt(nIndex);
                             m_ConnectionPoint.Unadvise(oSinkHelper.m_dwCookie);
@@ -694,7 +694,7 @@ namespace DriverAutomationLibrary
         /// <summary>
         /// Same steps as add_OnJobStarted; the helper holds only m_OnJobStatusChangedDelegate.
         /// </summary>
-        public void add_OnJobStatusChanged (DriverAutomationLibrary._IPrintQueueEvents_OnJobStatusChangedEventHandler NewSink)
+        public void add_OnJobStatusChanged (DriverAutomationLibrary._IPrintQueueEvents_OnJobStatusChangedEventHandler handler)
         {
             DriverAutomationLibrary._IPrintQueueEvents_SinkHelper oSinkHelper;
             int nCookie;
@@ -711,7 +711,7 @@ namespace DriverAutomationLibrary
                 nCookie = 0;
                 m_ConnectionPoint.Advise(oSinkHelper, out nCookie);
                 oSinkHelper.m_dwCookie = nCookie;
-                oSinkHelper.m_OnJobStatusChangedDelegate = NewSink;
+                oSinkHelper.m_OnJobStatusChangedDelegate = handler;
                 m_aEventSinkHelpers.Add(oSinkHelper);
             }
             finally
@@ -723,7 +723,7 @@ namespace DriverAutomationLibrary
         /// Same steps as remove_OnJobStarted, matching m_OnJobStatusChangedDelegate. A handler
         /// added under another event is never matched here.
         /// </summary>
-        public void remove_OnJobStatusChanged (DriverAutomationLibrary._IPrintQueueEvents_OnJobStatusChangedEventHandler NewSink)
+        public void remove_OnJobStatusChanged (DriverAutomationLibrary._IPrintQueueEvents_OnJobStatusChangedEventHandler handler)
         {
             int nCount;
             int nIndex;
@@ -738,7 +738,7 @@ namespace DriverAutomationLibrary
                     for(nIndex = 0; nIndex < nCount; nIndex++)
                     {
                         oSinkHelper = (DriverAutomationLibrary._IPrintQueueEvents_SinkHelper) (m_aEventSinkHelpers[nIndex]);
-                        if (oSinkHelper.m_OnJobStatusChangedDelegate != null && oSinkHelper.m_OnJobStatusChangedDelegate.Equals(NewSink) == true)
+                        if (oSinkHelper.m_OnJobStatusChangedDelegate != null && oSinkHelper.m_OnJobStatusChangedDelegate.Equals(handler) == true)
                         {
                             m_aEventSinkHelpers.RemoveAt(nIndex);
                             m_ConnectionPoint.Unadvise(oSinkHelper.m_dwCookie);
@@ -762,7 +762,7 @@ namespace DriverAutomationLibrary
         /// <summary>
         /// Same steps as add_OnJobStarted; the helper holds only m_OnJobTotalPagesChangedDelegate.
         /// </summary>
-        public void add_OnJobTotalPagesChanged (DriverAutomationLibrary._IPrintQueueEvents_OnJobTotalPagesChangedEventHandler NewSink)
+        public void add_OnJobTotalPagesChanged (DriverAutomationLibrary._IPrintQueueEvents_OnJobTotalPagesChangedEventHandler handler)
         {
             DriverAutomationLibrary._IPrintQueueEvents_SinkHelper oSinkHelper;
             int nCookie;
@@ -779,7 +779,7 @@ namespace DriverAutomationLibrary
                 nCookie = 0;
                 m_ConnectionPoint.Advise(oSinkHelper, out nCookie);
                 oSinkHelper.m_dwCookie = nCookie;
-                oSinkHelper.m_OnJobTotalPagesChangedDelegate = NewSink;
+                oSinkHelper.m_OnJobTotalPagesChangedDelegate = handler;
                 m_aEventSinkHelpers.Add(oSinkHelper);
             }
             finally
@@ -791,7 +791,7 @@ namespace DriverAutomationLibrary
         /// Same steps as remove_OnJobStarted, matching m_OnJobTotalPagesChangedDelegate. It closes
         /// the shared connection point when the list empties.
         /// </summary>
-        public void remove_OnJobTotalPagesChanged (DriverAutomationLibrary._IPrintQueueEvents_OnJobTotalPagesChangedEventHandler NewSink)
+        public void remove_OnJobTotalPagesChanged (DriverAutomationLibrary._IPrintQueueEvents_OnJobTotalPagesChangedEventHandler handler)
         {
             int nCount;
             int nIndex;
@@ -806,7 +806,7 @@ namespace DriverAutomationLibrary
                     for(nIndex = 0; nIndex < nCount; nIndex++)
                     {
                         oSinkHelper = (DriverAutomationLibrary._IPrintQueueEvents_SinkHelper) (m_aEventSinkHelpers[nIndex]);
-                        if (oSinkHelper.m_OnJobTotalPagesChangedDelegate != null && oSinkHelper.m_OnJobTotalPagesChangedDelegate.Equals(NewSink) == true)
+                        if (oSinkHelper.m_OnJobTotalPagesChangedDelegate != null && oSinkHelper.m_OnJobTotalPagesChangedDelegate.Equals(handler) == true)
                         {
                             m_aEventSinkHelpers.RemoveAt(nIndex);
                             m_ConnectionPoint.Unadvise(oSinkHelper.m_dwCookie);
@@ -831,7 +831,7 @@ namespace DriverAutomationLibrary
         /// Same steps as add_OnJobStarted; the helper holds only
         /// m_OnJobPagesPrintedChangedDelegate.
         /// </summary>
-        public void add_OnJobPagesPrintedChanged (DriverAutomationLibrary._IPrintQueueEvents_OnJobPagesPrintedChangedEventHandler NewSink)
+        public void add_OnJobPagesPrintedChanged (DriverAutomationLibrary._IPrintQueueEvents_OnJobPagesPrintedChangedEventHandler handler)
         {
             DriverAutomationLibrary._IPrintQueueEvents_SinkHelper oSinkHelper;
             int nCookie;
@@ -848,7 +848,7 @@ namespace DriverAutomationLibrary
                 nCookie = 0;
                 m_ConnectionPoint.Advise(oSinkHelper, out nCookie);
                 oSinkHelper.m_dwCookie = nCookie;
-                oSinkHelper.m_OnJobPagesPrintedChangedDelegate = NewSink;
+                oSinkHelper.m_OnJobPagesPrintedChangedDelegate = handler;
                 m_aEventSinkHelpers.Add(oSinkHelper);
             }
             finally
@@ -860,7 +860,7 @@ namespace DriverAutomationLibrary
         /// Same steps as remove_OnJobStarted, matching m_OnJobPagesPrintedChangedDelegate. One call
         /// undoes one add.
         /// </summary>
-        public void remove_OnJobPagesPrintedChanged (DriverAutomationLibrary._IPrintQueueEvents_OnJobPagesPrintedChangedEventHandler NewSink)
+        public void remove_OnJobPagesPrintedChanged (DriverAutomationLibrary._IPrintQueueEvents_OnJobPagesPrintedChangedEventHandler handler)
         {
             int nCount;
             int nIndex;
@@ -875,7 +875,7 @@ namespace DriverAutomationLibrary
                     for(nIndex = 0; nIndex < nCount; nIndex++)
                     {
                         oSinkHelper = (DriverAutomationLibrary._IPrintQueueEvents_SinkHelper) (m_aEventSinkHelpers[nIndex]);
-                        if (oSinkHelper.m_OnJobPagesPrintedChangedDelegate != null && oSinkHelper.m_OnJobPagesPrintedChangedDelegate.Equals(NewSink) == true)
+                        if (oSinkHelper.m_OnJobPagesPrintedChangedDelegate != null && oSinkHelper.m_OnJobPagesPrintedChangedDelegate.Equals(handler) == true)
                         {
                             m_aEventSinkHelpers.RemoveAt(nIndex);
                             m_ConnectionPoint.Unadvise(oSinkHelper.m_dwCookie);
@@ -899,7 +899,7 @@ namespace DriverAutomationLibrary
         /// <summary>
         /// Same steps as add_OnJobStarted; the helper holds only m_OnJobNameChangedDelegate.
         /// </summary>
-        public void add_OnJobNameChanged (DriverAutomationLibrary._IPrintQueueEvents_OnJobNameChangedEventHandler NewSink)
+        public void add_OnJobNameChanged (DriverAutomationLibrary._IPrintQueueEvents_OnJobNameChangedEventHandler handler)
         {
             DriverAutomationLibrary._IPrintQueueEvents_SinkHelper oSinkHelper;
             int nCookie;
@@ -916,7 +916,7 @@ namespace DriverAutomationLibrary
                 nCookie = 0;
                 m_ConnectionPoint.Advise(oSinkHelper, out nCookie);
                 oSinkHelper.m_dwCookie = nCookie;
-                oSinkHelper.m_OnJobNameChangedDelegate = NewSink;
+                oSinkHelper.m_OnJobNameChangedDelegate = handler;
                 m_aEventSinkHelpers.Add(oSinkHelper);
             }
             finally
@@ -928,7 +928,7 @@ namespace DriverAutomationLibrary
         /// Same steps as remove_OnJobStarted, matching m_OnJobNameChangedDelegate. A handler added
         /// under another event is never matched here.
         /// </summary>
-        public void remove_OnJobNameChanged (DriverAutomationLibrary._IPrintQueueEvents_OnJobNameChangedEventHandler NewSink)
+        public void remove_OnJobNameChanged (DriverAutomationLibrary._IPrintQueueEvents_OnJobNameChangedEventHandler handler)
         {
             int nCount;
             int nIndex;
@@ -943,7 +943,7 @@ namespace DriverAutomationLibrary
                     for(nIndex = 0; nIndex < nCount; nIndex++)
                     {
                         oSinkHelper = (DriverAutomationLibrary._IPrintQueueEvents_SinkHelper) (m_aEventSinkHelpers[nIndex]);
-                        if (oSinkHelper.m_OnJobNameChangedDelegate != null && oSinkHelper.m_OnJobNameChangedDelegate.Equals(NewSink) == true)
+                        if (oSinkHelper.m_OnJobNameChangedDelegate != null && oSinkHelper.m_OnJobNameChangedDelegate.Equals(handler) == true)
                         {
                             m_aEventSinkHelpers.RemoveAt(nIndex);
                             m_ConnectionPoint.Unadvise(oSinkHelper.m_dwCookie);
@@ -967,7 +967,7 @@ namespace DriverAutomationLibrary
         /// <summary>
         /// Same steps as add_OnJobStarted; the helper holds only m_OnJobSizeChangedDelegate.
         /// </summary>
-        public void add_OnJobSizeChanged (DriverAutomationLibrary._IPrintQueueEvents_OnJobSizeChangedEventHandler NewSink)
+        public void add_OnJobSizeChanged (DriverAutomationLibrary._IPrintQueueEvents_OnJobSizeChangedEventHandler handler)
         {
             DriverAutomationLibrary._IPrintQueueEvents_SinkHelper oSinkHelper;
             int nCookie;
@@ -984,7 +984,7 @@ namespace DriverAutomationLibrary
                 nCookie = 0;
                 m_ConnectionPoint.Advise(oSinkHelper, out nCookie);
                 oSinkHelper.m_dwCookie = nCookie;
-                oSinkHelper.m_OnJobSizeChangedDelegate = NewSink;
+                oSinkHelper.m_OnJobSizeChangedDelegate = handler;
                 m_aEventSinkHelpers.Add(oSinkHelper);
             }
             finally
@@ -996,7 +996,7 @@ namespace DriverAutomationLibrary
         /// Same steps as remove_OnJobStarted, matching m_OnJobSizeChangedDelegate. It closes the
         /// shared connection point when the list empties.
         /// </summary>
-        public void remove_OnJobSizeChanged (DriverAutomationLibrary._IPrintQueueEvents_OnJobSizeChangedEventHandler NewSink)
+        public void remove_OnJobSizeChanged (DriverAutomationLibrary._IPrintQueueEvents_OnJobSizeChangedEventHandler handler)
         {
             int nCount;
             int nIndex;
@@ -1011,7 +1011,7 @@ namespace DriverAutomationLibrary
                     for(nIndex = 0; nIndex < nCount; nIndex++)
                     {
                         oSinkHelper = (DriverAutomationLibrary._IPrintQueueEvents_SinkHelper) (m_aEventSinkHelpers[nIndex]);
-                        if (oSinkHelper.m_OnJobSizeChangedDelegate != null && oSinkHelper.m_OnJobSizeChangedDelegate.Equals(NewSink) == true)
+                        if (oSinkHelper.m_OnJobSizeChangedDelegate != null && oSinkHelper.m_OnJobSizeChangedDelegate.Equals(handler) == true)
                         {
                             m_aEventSinkHelpers.RemoveAt(nIndex);
                             m_ConnectionPoint.Unadvise(oSinkHelper.m_dwCookie);
@@ -1035,7 +1035,7 @@ namespace DriverAutomationLibrary
         /// <summary>
         /// Same steps as add_OnJobStarted; the helper holds only m_OnJobSpooledDelegate.
         /// </summary>
-        public void add_OnJobSpooled (DriverAutomationLibrary._IPrintQueueEvents_OnJobSpooledEventHandler NewSink)
+        public void add_OnJobSpooled (DriverAutomationLibrary._IPrintQueueEvents_OnJobSpooledEventHandler handler)
         {
             DriverAutomationLibrary._IPrintQueueEvents_SinkHelper oSinkHelper;
             int nCookie;
@@ -1052,7 +1052,7 @@ namespace DriverAutomationLibrary
                 nCookie = 0;
                 m_ConnectionPoint.Advise(oSinkHelper, out nCookie);
                 oSinkHelper.m_dwCookie = nCookie;
-                oSinkHelper.m_OnJobSpooledDelegate = NewSink;
+                oSinkHelper.m_OnJobSpooledDelegate = handler;
                 m_aEventSinkHelpers.Add(oSinkHelper);
             }
             finally
@@ -1064,7 +1064,7 @@ namespace DriverAutomationLibrary
         /// Same steps as remove_OnJobStarted, matching m_OnJobSpooledDelegate. One call undoes one
         /// add.
         /// </summary>
-        public void remove_OnJobSpooled (DriverAutomationLibrary._IPrintQueueEvents_OnJobSpooledEventHandler NewSink)
+        public void remove_OnJobSpooled (DriverAutomationLibrary._IPrintQueueEvents_OnJobSpooledEventHandler handler)
         {
             int nCount;
             int nIndex;
@@ -1079,7 +1079,7 @@ namespace DriverAutomationLibrary
                     for(nIndex = 0; nIndex < nCount; nIndex++)
                     {
                         oSinkHelper = (DriverAutomationLibrary._IPrintQueueEvents_SinkHelper) (m_aEventSinkHelpers[nIndex]);
-                        if (oSinkHelper.m_OnJobSpooledDelegate != null && oSinkHelper.m_OnJobSpooledDelegate.Equals(NewSink) == true)
+                        if (oSinkHelper.m_OnJobSpooledDelegate != null && oSinkHelper.m_OnJobSpooledDelegate.Equals(handler) == true)
                         {
                             m_aEventSinkHelpers.RemoveAt(nIndex);
                             m_ConnectionPoint.Unadvise(oSinkHelper.m_dwCookie);
@@ -1103,7 +1103,7 @@ namespace DriverAutomationLibrary
         /// <summary>
         /// Same steps as add_OnJobStarted; the helper holds only m_OnJobScheduleChangedDelegate.
         /// </summary>
-        public void add_OnJobScheduleChanged (DriverAutomationLibrary._IPrintQueueEvents_OnJobScheduleChangedEventHandler NewSink)
+        public void add_OnJobScheduleChanged (DriverAutomationLibrary._IPrintQueueEvents_OnJobScheduleChangedEventHandler handler)
         {
             DriverAutomationLibrary._IPrintQueueEvents_SinkHelper oSinkHelper;
             int nCookie;
@@ -1120,7 +1120,7 @@ namespace DriverAutomationLibrary
                 nCookie = 0;
                 m_ConnectionPoint.Advise(oSinkHelper, out nCookie);
                 oSinkHelper.m_dwCookie = nCookie;
-                oSinkHelper.m_OnJobScheduleChangedDelegate = NewSink;
+                oSinkHelper.m_OnJobScheduleChangedDelegate = handler;
                 m_aEventSinkHelpers.Add(oSinkHelper);
             }
             finally
@@ -1132,7 +1132,7 @@ namespace DriverAutomationLibrary
         /// Same steps as remove_OnJobStarted, matching m_OnJobScheduleChangedDelegate. A handler
         /// added under another event is never matched here.
         /// </summary>
-        public void remove_OnJobScheduleChanged (DriverAutomationLibrary._IPrintQueueEvents_OnJobScheduleChangedEventHandler NewSink)
+        public void remove_OnJobScheduleChanged (DriverAutomationLibrary._IPrintQueueEvents_OnJobScheduleChangedEventHandler handler)
         {
             int nCount;
             int nIndex;
@@ -1147,7 +1147,7 @@ namespace DriverAutomationLibrary
                     for(nIndex = 0; nIndex < nCount; nIndex++)
                     {
                         oSinkHelper = (DriverAutomationLibrary._IPrintQueueEvents_SinkHelper) (m_aEventSinkHelpers[nIndex]);
-                        if (oSinkHelper.m_OnJobScheduleChangedDelegate != null && oSinkHelper.m_OnJobScheduleChangedDelegate.Equals(NewSink) == true)
+                        if (oSinkHelper.m_OnJobScheduleChangedDelegate != null && oSinkHelper.m_OnJobScheduleChangedDelegate.Equals(handler) == true)
                         {
                             m_aEventSinkHelpers.RemoveAt(nIndex);
                             m_ConnectionPoint.Unadvise(oSinkHelper.m_dwCookie);
@@ -1171,7 +1171,7 @@ namespace DriverAutomationLibrary
         /// <summary>
         /// Same steps as add_OnJobStarted; the helper holds only m_OnJobNotifyUserChangedDelegate.
         /// </summary>
-        public void add_OnJobNotifyUserChanged (DriverAutomationLibrary._IPrintQueueEvents_OnJobNotifyUserChangedEventHandler NewSink)
+        public void add_OnJobNotifyUserChanged (DriverAutomationLibrary._IPrintQueueEvents_OnJobNotifyUserChangedEventHandler handler)
         {
             DriverAutomationLibrary._IPrintQueueEvents_SinkHelper oSinkHelper;
             int nCookie;
@@ -1188,7 +1188,7 @@ namespace DriverAutomationLibrary
                 nCookie = 0;
                 m_ConnectionPoint.Advise(oSinkHelper, out nCookie);
                 oSinkHelper.m_dwCookie = nCookie;
-                oSinkHelper.m_OnJobNotifyUserChangedDelegate = NewSink;
+                oSinkHelper.m_OnJobNotifyUserChangedDelegate = handler;
                 m_aEventSinkHelpers.Add(oSinkHelper);
             }
             finally
@@ -1200,7 +1200,7 @@ namespace DriverAutomationLibrary
         /// Same steps as remove_OnJobStarted, matching m_OnJobNotifyUserChangedDelegate. It closes
         /// the shared connection point when the list empties.
         /// </summary>
-        public void remove_OnJobNotifyUserChanged (DriverAutomationLibrary._IPrintQueueEvents_OnJobNotifyUserChangedEventHandler NewSink)
+        public void remove_OnJobNotifyUserChanged (DriverAutomationLibrary._IPrintQueueEvents_OnJobNotifyUserChangedEventHandler handler)
         {
             int nCount;
             int nIndex;
@@ -1215,7 +1215,7 @@ namespace DriverAutomationLibrary
                     for(nIndex = 0; nIndex < nCount; nIndex++)
                     {
                         oSinkHelper = (DriverAutomationLibrary._IPrintQueueEvents_SinkHelper) (m_aEventSinkHelpers[nIndex]);
-                        if (oSinkHelper.m_OnJobNotifyUserChangedDelegate != null && oSinkHelper.m_OnJobNotifyUserChangedDelegate.Equals(NewSink) == true)
+                        if (oSinkHelper.m_OnJobNotifyUserChangedDelegate != null && oSinkHelper.m_OnJobNotifyUserChangedDelegate.Equals(handler) == true)
                         {
                             m_aEventSinkHelpers.RemoveAt(nIndex);
                             m_ConnectionPoint.Unadvise(oSinkHelper.m_dwCookie);
@@ -1239,7 +1239,7 @@ namespace DriverAutomationLibrary
         /// <summary>
         /// Same steps as add_OnJobStarted; the helper holds only m_OnJobRestartedDelegate.
         /// </summary>
-        public void add_OnJobRestarted (DriverAutomationLibrary._IPrintQueueEvents_OnJobRestartedEventHandler NewSink)
+        public void add_OnJobRestarted (DriverAutomationLibrary._IPrintQueueEvents_OnJobRestartedEventHandler handler)
         {
             DriverAutomationLibrary._IPrintQueueEvents_SinkHelper oSinkHelper;
             int nCookie;
@@ -1256,7 +1256,7 @@ namespace DriverAutomationLibrary
                 nCookie = 0;
                 m_ConnectionPoint.Advise(oSinkHelper, out nCookie);
                 oSinkHelper.m_dwCookie = nCookie;
-                oSinkHelper.m_OnJobRestartedDelegate = NewSink;
+                oSinkHelper.m_OnJobRestartedDelegate = handler;
                 m_aEventSinkHelpers.Add(oSinkHelper);
             }
             finally
@@ -1268,7 +1268,7 @@ namespace DriverAutomationLibrary
         /// Same steps as remove_OnJobStarted, matching m_OnJobRestartedDelegate. One call undoes
         /// one add.
         /// </summary>
-        public void remove_OnJobRestarted (DriverAutomationLibrary._IPrintQueueEvents_OnJobRestartedEventHandler NewSink)
+        public void remove_OnJobRestarted (DriverAutomationLibrary._IPrintQueueEvents_OnJobRestartedEventHandler handler)
         {
             int nCount;
             int nIndex;
@@ -1283,7 +1283,7 @@ namespace DriverAutomationLibrary
                     for(nIndex = 0; nIndex < nCount; nIndex++)
                     {
                         oSinkHelper = (DriverAutomationLibrary._IPrintQueueEvents_SinkHelper) (m_aEventSinkHelpers[nIndex]);
-                        if (oSinkHelper.m_OnJobRestartedDelegate != null && oSinkHelper.m_OnJobRestartedDelegate.Equals(NewSink) == true)
+                        if (oSinkHelper.m_OnJobRestartedDelegate != null && oSinkHelper.m_OnJobRestartedDelegate.Equals(handler) == true)
                         {
                             m_aEventSinkHelpers.RemoveAt(nIndex);
                             m_ConnectionPoint.Unadvise(oSinkHelper.m_dwCookie);
@@ -1307,7 +1307,7 @@ namespace DriverAutomationLibrary
         /// <summary>
         /// Same steps as add_OnJobStarted; the helper holds only m_OnPrintQueuePausedDelegate.
         /// </summary>
-        public void add_OnPrintQueuePaused (DriverAutomationLibrary._IPrintQueueEvents_OnPrintQueuePausedEventHandler NewSink)
+        public void add_OnPrintQueuePaused (DriverAutomationLibrary._IPrintQueueEvents_OnPrintQueuePausedEventHandler handler)
         {
             DriverAutomationLibrary._IPrintQueueEvents_SinkHelper oSinkHelper;
             int nCookie;
@@ -1324,7 +1324,7 @@ namespace DriverAutomationLibrary
                 nCookie = 0;
                 m_ConnectionPoint.Advise(oSinkHelper, out nCookie);
                 oSinkHelper.m_dwCookie = nCookie;
-                oSinkHelper.m_OnPrintQueuePausedDelegate = NewSink;
+                oSinkHelper.m_OnPrintQueuePausedDelegate = handler;
                 m_aEventSinkHelpers.Add(oSinkHelper);
             }
             finally
@@ -1336,7 +1336,7 @@ namespace DriverAutomationLibrary
         /// Same steps as remove_OnJobStarted, matching m_OnPrintQueuePausedDelegate. A handler
         /// added under another event is never matched here.
         /// </summary>
-        public void remove_OnPrintQueuePaused (DriverAutomationLibrary._IPrintQueueEvents_OnPrintQueuePausedEventHandler NewSink)
+        public void remove_OnPrintQueuePaused (DriverAutomationLibrary._IPrintQueueEvents_OnPrintQueuePausedEventHandler handler)
         {
             int nCount;
             int nIndex;
@@ -1351,7 +1351,7 @@ namespace DriverAutomationLibrary
                     for(nIndex = 0; nIndex < nCount; nIndex++)
                     {
                         oSinkHelper = (DriverAutomationLibrary._IPrintQueueEvents_SinkHelper) (m_aEventSinkHelpers[nIndex]);
-                        if (oSinkHelper.m_OnPrintQueuePausedDelegate != null && oSinkHelper.m_OnPrintQueuePausedDelegate.Equals(NewSink) == true)
+                        if (oSinkHelper.m_OnPrintQueuePausedDelegate != null && oSinkHelper.m_OnPrintQueuePausedDelegate.Equals(handler) == true)
                         {
                             m_aEventSinkHelpers.RemoveAt(nIndex);
                             m_ConnectionPoint.Unadvise(oSinkHelper.m_dwCookie);
@@ -1375,7 +1375,7 @@ namespace DriverAutomationLibrary
         /// <summary>
         /// Same steps as add_OnJobStarted; the helper holds only m_OnPrintQueueResumedDelegate.
         /// </summary>
-        public void add_OnPrintQueueResumed (DriverAutomationLibrary._IPrintQueueEvents_OnPrintQueueResumedEventHandler NewSink)
+        public void add_OnPrintQueueResumed (DriverAutomationLibrary._IPrintQueueEvents_OnPrintQueueResumedEventHandler handler)
         {
             DriverAutomationLibrary._IPrintQueueEvents_SinkHelper oSinkHelper;
             int nCookie;
@@ -1392,7 +1392,7 @@ namespace DriverAutomationLibrary
                 nCookie = 0;
                 m_ConnectionPoint.Advise(oSinkHelper, out nCookie);
                 oSinkHelper.m_dwCookie = nCookie;
-                oSinkHelper.m_OnPrintQueueResumedDelegate = NewSink;
+                oSinkHelper.m_OnPrintQueueResumedDelegate = handler;
                 m_aEventSinkHelpers.Add(oSinkHelper);
             }
             finally
@@ -1404,7 +1404,7 @@ namespace DriverAutomationLibrary
         /// Same steps as remove_OnJobStarted, matching m_OnPrintQueueResumedDelegate. It closes the
         /// shared connection point when the list empties.
         /// </summary>
-        public void remove_OnPrintQueueResumed (DriverAutomationLibrary._IPrintQueueEvents_OnPrintQueueResumedEventHandler NewSink)
+        public void remove_OnPrintQueueResumed (DriverAutomationLibrary._IPrintQueueEvents_OnPrintQueueResumedEventHandler handler)
         {
             int nCount;
             int nIndex;
@@ -1419,7 +1419,7 @@ namespace DriverAutomationLibrary
                     for(nIndex = 0; nIndex < nCount; nIndex++)
                     {
                         oSinkHelper = (DriverAutomationLibrary._IPrintQueueEvents_SinkHelper) (m_aEventSinkHelpers[nIndex]);
-                        if (oSinkHelper.m_OnPrintQueueResumedDelegate != null && oSinkHelper.m_OnPrintQueueResumedDelegate.Equals(NewSink) == true)
+                        if (oSinkHelper.m_OnPrintQueueResumedDelegate != null && oSinkHelper.m_OnPrintQueueResumedDelegate.Equals(handler) == true)
                         {
                             m_aEventSinkHelpers.RemoveAt(nIndex);
                             m_ConnectionPoint.Unadvise(oSinkHelper.m_dwCookie);
@@ -1443,7 +1443,7 @@ namespace DriverAutomationLibrary
         /// <summary>
         /// Same steps as add_OnJobStarted; the helper holds only m_OnPrintQueuePurgedDelegate.
         /// </summary>
-        public void add_OnPrintQueuePurged (DriverAutomationLibrary._IPrintQueueEvents_OnPrintQueuePurgedEventHandler NewSink)
+        public void add_OnPrintQueuePurged (DriverAutomationLibrary._IPrintQueueEvents_OnPrintQueuePurgedEventHandler handler)
         {
             DriverAutomationLibrary._IPrintQueueEvents_SinkHelper oSinkHelper;
             int nCookie;
@@ -1460,7 +1460,7 @@ namespace DriverAutomationLibrary
                 nCookie = 0;
                 m_ConnectionPoint.Advise(oSinkHelper, out nCookie);
                 oSinkHelper.m_dwCookie = nCookie;
-                oSinkHelper.m_OnPrintQueuePurgedDelegate = NewSink;
+                oSinkHelper.m_OnPrintQueuePurgedDelegate = handler;
                 m_aEventSinkHelpers.Add(oSinkHelper);
             }
             finally
@@ -1472,7 +1472,7 @@ namespace DriverAutomationLibrary
         /// Same steps as remove_OnJobStarted, matching m_OnPrintQueuePurgedDelegate. One call
         /// undoes one add.
         /// </summary>
-        public void remove_OnPrintQueuePurged (DriverAutomationLibrary._IPrintQueueEvents_OnPrintQueuePurgedEventHandler NewSink)
+        public void remove_OnPrintQueuePurged (DriverAutomationLibrary._IPrintQueueEvents_OnPrintQueuePurgedEventHandler handler)
         {
             int nCount;
             int nIndex;
@@ -1487,7 +1487,7 @@ namespace DriverAutomationLibrary
                     for(nIndex = 0; nIndex < nCount; nIndex++)
                     {
                         oSinkHelper = (DriverAutomationLibrary._IPrintQueueEvents_SinkHelper) (m_aEventSinkHelpers[nIndex]);
-                        if (oSinkHelper.m_OnPrintQueuePurgedDelegate != null && oSinkHelper.m_OnPrintQueuePurgedDelegate.Equals(NewSink) == true)
+                        if (oSinkHelper.m_OnPrintQueuePurgedDelegate != null && oSinkHelper.m_OnPrintQueuePurgedDelegate.Equals(handler) == true)
                         {
                             m_aEventSinkHelpers.RemoveAt(nIndex);
                             m_ConnectionPoint.Unadvise(oSinkHelper.m_dwCookie);
@@ -1512,7 +1512,7 @@ namespace DriverAutomationLibrary
         /// Same steps as add_OnJobStarted; the helper holds only
         /// m_OnDefaultJobScheduleChangedDelegate.
         /// </summary>
-        public void add_OnDefaultJobScheduleChanged (DriverAutomationLibrary._IPrintQueueEvents_OnDefaultJobScheduleChangedEventHandler NewSink)
+        public void add_OnDefaultJobScheduleChanged (DriverAutomationLibrary._IPrintQueueEvents_OnDefaultJobScheduleChangedEventHandler handler)
         {
             DriverAutomationLibrary._IPrintQueueEvents_SinkHelper oSinkHelper;
             int nCookie;
@@ -1529,7 +1529,7 @@ namespace DriverAutomationLibrary
                 nCookie = 0;
                 m_ConnectionPoint.Advise(oSinkHelper, out nCookie);
                 oSinkHelper.m_dwCookie = nCookie;
-                oSinkHelper.m_OnDefaultJobScheduleChangedDelegate = NewSink;
+                oSinkHelper.m_OnDefaultJobScheduleChangedDelegate = handler;
                 m_aEventSinkHelpers.Add(oSinkHelper);
             }
             finally
@@ -1541,7 +1541,7 @@ namespace DriverAutomationLibrary
         /// Same steps as remove_OnJobStarted, matching m_OnDefaultJobScheduleChangedDelegate. A
         /// handler added under another event is never matched here.
         /// </summary>
-        public void remove_OnDefaultJobScheduleChanged (DriverAutomationLibrary._IPrintQueueEvents_OnDefaultJobScheduleChangedEventHandler NewSink)
+        public void remove_OnDefaultJobScheduleChanged (DriverAutomationLibrary._IPrintQueueEvents_OnDefaultJobScheduleChangedEventHandler handler)
         {
             int nCount;
             int nIndex;
@@ -1556,7 +1556,7 @@ namespace DriverAutomationLibrary
                     for(nIndex = 0; nIndex < nCount; nIndex++)
                     {
                         oSinkHelper = (DriverAutomationLibrary._IPrintQueueEvents_SinkHelper) (m_aEventSinkHelpers[nIndex]);
-                        if (oSinkHelper.m_OnDefaultJobScheduleChangedDelegate != null && oSinkHelper.m_OnDefaultJobScheduleChangedDelegate.Equals(NewSink) == true)
+                        if (oSinkHelper.m_OnDefaultJobScheduleChangedDelegate != null && oSinkHelper.m_OnDefaultJobScheduleChangedDelegate.Equals(handler) == true)
                         {
                             m_aEventSinkHelpers.RemoveAt(nIndex);
                             m_ConnectionPoint.Unadvise(oSinkHelper.m_dwCookie);
@@ -1580,7 +1580,7 @@ namespace DriverAutomationLibrary
         /// <summary>
         /// Same steps as add_OnJobStarted; the helper holds only m_OnJobNewDelegate.
         /// </summary>
-        public void add_OnJobNew (DriverAutomationLibrary._IPrintQueueEvents_OnJobNewEventHandler NewSink)
+        public void add_OnJobNew (DriverAutomationLibrary._IPrintQueueEvents_OnJobNewEventHandler handler)
         {
             DriverAutomationLibrary._IPrintQueueEvents_SinkHelper oSinkHelper;
             int nCookie;
@@ -1597,7 +1597,7 @@ namespace DriverAutomationLibrary
                 nCookie = 0;
                 m_ConnectionPoint.Advise(oSinkHelper, out nCookie);
                 oSinkHelper.m_dwCookie = nCookie;
-                oSinkHelper.m_OnJobNewDelegate = NewSink;
+                oSinkHelper.m_OnJobNewDelegate = handler;
                 m_aEventSinkHelpers.Add(oSinkHelper);
             }
             finally
@@ -1609,7 +1609,7 @@ namespace DriverAutomationLibrary
         /// Same steps as remove_OnJobStarted, matching m_OnJobNewDelegate. It closes the shared
         /// connection point when the list empties.
         /// </summary>
-        public void remove_OnJobNew (DriverAutomationLibrary._IPrintQueueEvents_OnJobNewEventHandler NewSink)
+        public void remove_OnJobNew (DriverAutomationLibrary._IPrintQueueEvents_OnJobNewEventHandler handler)
         {
             int nCount;
             int nIndex;
@@ -1624,7 +1624,7 @@ namespace DriverAutomationLibrary
                     for(nIndex = 0; nIndex < nCount; nIndex++)
                     {
                         oSinkHelper = (DriverAutomationLibrary._IPrintQueueEvents_SinkHelper) (m_aEventSinkHelpers[nIndex]);
-                        if (oSinkHelper.m_OnJobNewDelegate != null && oSinkHelper.m_OnJobNewDelegate.Equals(NewSink) == true)
+                        if (oSinkHelper.m_OnJobNewDelegate != null && oSinkHelper.m_OnJobNewDelegate.Equals(handler) == true)
                         {
                             m_aEventSinkHelpers.RemoveAt(nIndex);
                             m_ConnectionPoint.Unadvise(oSinkHelper.m_dwCookie);
