@@ -25,7 +25,7 @@ namespace DriverAutomationLibrary
             // A failing HRESULT comes back as an exception and leaves both fields unchanged, so
             // the next add tries again.
             m_ConnectionPointContainer.FindConnectionPoint(ref IID_Event, out pCP);
-            m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)pCP;
+            m_ConnectionPoint = pCP;
             m_aEventSinkHelpers = new ArrayList();
         }
 

@@ -38,7 +38,7 @@ namespace DriverAutomationLibrary
             // point raises a COMException here. The list below is then never created and
             // m_ConnectionPoint stays null, so the next add tries again.
             m_ConnectionPointContainer.FindConnectionPoint(ref IID_Event, out pCP);
-            m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint) pCP;
+            m_ConnectionPoint = pCP;
             // The list is created only after the lookup succeeded, so a helper list never exists
             // without a connection point.
             m_aEventSinkHelpers = new System.Collections.ArrayList();
