@@ -51,89 +51,89 @@ namespace DriverAutomationLibrary
         /// only once.
         /// </summary>
         public void OnJobStarted(PrintJob job)
-        { if (this.m_OnJobStartedDelegate != null) { this.m_OnJobStartedDelegate(job); } else { } }
+        { if (this.m_OnJobStartedDelegate != null) { this.m_OnJobStartedDelegate(job); } }
 
         public void OnJobPaused(PrintJob job)
-        { if (this.m_OnJobPausedDelegate != null) { this.m_OnJobPausedDelegate(job); } else { } }
+        { if (this.m_OnJobPausedDelegate != null) { this.m_OnJobPausedDelegate(job); } }
 
         public void OnJobResumed(PrintJob job)
-        { if (this.m_OnJobResumedDelegate != null) { this.m_OnJobResumedDelegate(job); } else { } }
+        { if (this.m_OnJobResumedDelegate != null) { this.m_OnJobResumedDelegate(job); } }
 
         public void OnJobCancelled(PrintJob job)
-        { if (this.m_OnJobCancelledDelegate != null) { this.m_OnJobCancelledDelegate(job); } else { } }
+        { if (this.m_OnJobCancelledDelegate != null) { this.m_OnJobCancelledDelegate(job); } }
 
         public void OnJobSent(PrintJob job)
-        { if (this.m_OnJobSentDelegate != null) { this.m_OnJobSentDelegate(job); } else { } }
+        { if (this.m_OnJobSentDelegate != null) { this.m_OnJobSentDelegate(job); } }
 
         public void OnJobPrinted(PrintJob job)
-        { if (this.m_OnJobPrintedDelegate != null) { this.m_OnJobPrintedDelegate(job); } else { } }
+        { if (this.m_OnJobPrintedDelegate != null) { this.m_OnJobPrintedDelegate(job); } }
 
         public void OnJobCompleted(PrintJob job)
-        { if (this.m_OnJobCompletedDelegate != null) { this.m_OnJobCompletedDelegate(job); } else { } }
+        { if (this.m_OnJobCompletedDelegate != null) { this.m_OnJobCompletedDelegate(job); } }
 
         /// <summary>
         /// The status passed to an error handler is a PrinterStatus, not the PrintJobStatus used by
         /// OnJobStatusChanged, so handlers for these two events take different enum types.
         /// </summary>
         public void OnJobError(PrintJob job, PrinterStatus status)
-        { if (this.m_OnJobErrorDelegate != null) { this.m_OnJobErrorDelegate(job, status); } else { } }
+        { if (this.m_OnJobErrorDelegate != null) { this.m_OnJobErrorDelegate(job, status); } }
 
         public void OnJobFinalized(PrintJob job)
-        { if (this.m_OnJobFinalizedDelegate != null) { this.m_OnJobFinalizedDelegate(job); } else { } }
+        { if (this.m_OnJobFinalizedDelegate != null) { this.m_OnJobFinalizedDelegate(job); } }
 
         public void OnJobStatusChanged(PrintJob job, PrintJobStatus status)
-        { if (this.m_OnJobStatusChangedDelegate != null) { this.m_OnJobStatusChangedDelegate(job, status); } else { } }
+        { if (this.m_OnJobStatusChangedDelegate != null) { this.m_OnJobStatusChangedDelegate(job, status); } }
 
         /// <summary>
         /// oldValue and newValue are passed through exactly as received. This method does not check
         /// that they differ or that either one is non-negative.
         /// </summary>
         public void OnJobTotalPagesChanged(PrintJob job, int oldValue, int newValue)
-        { if (this.m_OnJobTotalPagesChangedDelegate != null) { this.m_OnJobTotalPagesChangedDelegate(job, oldValue, newValue); } else { } }
+        { if (this.m_OnJobTotalPagesChangedDelegate != null) { this.m_OnJobTotalPagesChangedDelegate(job, oldValue, newValue); } }
 
         public void OnJobPagesPrintedChanged(PrintJob job, int oldValue, int newValue)
-        { if (this.m_OnJobPagesPrintedChangedDelegate != null) { this.m_OnJobPagesPrintedChangedDelegate(job, oldValue, newValue); } else { } }
+        { if (this.m_OnJobPagesPrintedChangedDelegate != null) { this.m_OnJobPagesPrintedChangedDelegate(job, oldValue, newValue); } }
 
         /// <summary>
         /// Both name strings are forwarded as received. Nothing here rejects null or empty values,
         /// so the handler has to deal with them.
         /// </summary>
         public void OnJobNameChanged(PrintJob job, string oldValue, string newValue)
-        { if (this.m_OnJobNameChangedDelegate != null) { this.m_OnJobNameChangedDelegate(job, oldValue, newValue); } else { } }
+        { if (this.m_OnJobNameChangedDelegate != null) { this.m_OnJobNameChangedDelegate(job, oldValue, newValue); } }
 
         public void OnJobSizeChanged(PrintJob job, int oldValue, int newValue)
-        { if (this.m_OnJobSizeChangedDelegate != null) { this.m_OnJobSizeChangedDelegate(job, oldValue, newValue); } else { } }
+        { if (this.m_OnJobSizeChangedDelegate != null) { this.m_OnJobSizeChangedDelegate(job, oldValue, newValue); } }
 
         public void OnJobSpooled(PrintJob job)
-        { if (this.m_OnJobSpooledDelegate != null) { this.m_OnJobSpooledDelegate(job); } else { } }
+        { if (this.m_OnJobSpooledDelegate != null) { this.m_OnJobSpooledDelegate(job); } }
 
         public void OnJobScheduleChanged(PrintJob job, PrintJobSchedule schedule)
-        { if (this.m_OnJobScheduleChangedDelegate != null) { this.m_OnJobScheduleChangedDelegate(job, schedule); } else { } }
+        { if (this.m_OnJobScheduleChangedDelegate != null) { this.m_OnJobScheduleChangedDelegate(job, schedule); } }
 
         public void OnJobNotifyUserChanged(PrintJob job, string oldValue, string newValue)
-        { if (this.m_OnJobNotifyUserChangedDelegate != null) { this.m_OnJobNotifyUserChangedDelegate(job, oldValue, newValue); } else { } }
+        { if (this.m_OnJobNotifyUserChangedDelegate != null) { this.m_OnJobNotifyUserChangedDelegate(job, oldValue, newValue); } }
 
         public void OnJobRestarted(PrintJob job)
-        { if (this.m_OnJobRestartedDelegate != null) { this.m_OnJobRestartedDelegate(job); } else { } }
+        { if (this.m_OnJobRestartedDelegate != null) { this.m_OnJobRestartedDelegate(job); } }
 
         public void OnPrintQueuePaused(PrintQueue queue)
-        { if (this.m_OnPrintQueuePausedDelegate != null) { this.m_OnPrintQueuePausedDelegate(queue); } else { } }
+        { if (this.m_OnPrintQueuePausedDelegate != null) { this.m_OnPrintQueuePausedDelegate(queue); } }
 
         public void OnPrintQueueResumed(PrintQueue queue)
-        { if (this.m_OnPrintQueueResumedDelegate != null) { this.m_OnPrintQueueResumedDelegate(queue); } else { } }
+        { if (this.m_OnPrintQueueResumedDelegate != null) { this.m_OnPrintQueueResumedDelegate(queue); } }
 
         public void OnPrintQueuePurged(PrintQueue queue)
-        { if (this.m_OnPrintQueuePurgedDelegate != null) { this.m_OnPrintQueuePurgedDelegate(queue); } else { } }
+        { if (this.m_OnPrintQueuePurgedDelegate != null) { this.m_OnPrintQueuePurgedDelegate(queue); } }
 
         /// <summary>
         /// Unlike the job methods, this one passes a PrintQueue together with the new schedule. It
         /// is the queue-wide default, not the schedule of a single job.
         /// </summary>
         public void OnDefaultJobScheduleChanged(PrintQueue queue, PrintJobSchedule schedule)
-        { if (this.m_OnDefaultJobScheduleChangedDelegate != null) { this.m_OnDefaultJobScheduleChangedDelegate(queue, schedule); } else { } }
+        { if (this.m_OnDefaultJobScheduleChangedDelegate != null) { this.m_OnDefaultJobScheduleChangedDelegate(queue, schedule); } }
 
         public void OnJobNew(PrintJob job)
-        { if (this.m_OnJobNewDelegate != null) { this.m_OnJobNewDelegate(job); } else { } }
+        { if (this.m_OnJobNewDelegate != null) { this.m_OnJobNewDelegate(job); } }
 
         /// <summary>
         /// The constructor is internal, so only code in this assembly can create a sink. It sets
