@@ -63,9 +63,9 @@ public class PrintJobEventsTests
         Assert.Empty(calls);
     }
 
-    private void First(PrintJob pausedJob) { calls.Add("first"); }
+    private void First(PrintJob printJob) { calls.Add("first"); }
 
-    private void Second(PrintJob pausedJob) { calls.Add("second"); }
+    private void Second(PrintJob printJob) { calls.Add("second"); }
 
-    private void Never(PrintJob pausedJob) { calls.Add("never"); }
+    private void Never(PrintJob printJob) { calls.Add("never"); }
 }

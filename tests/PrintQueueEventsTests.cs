@@ -55,9 +55,9 @@ public class PrintQueueEventsTests
         Assert.Empty(calls);
     }
 
-    private void First(PrintQueue pausedQueue) { calls.Add("first"); }
+    private void First(PrintQueue printQueue) { calls.Add("first"); }
 
-    private void Second(PrintQueue pausedQueue) { calls.Add("second"); }
+    private void Second(PrintQueue printQueue) { calls.Add("second"); }
 
-    private void Never(PrintQueue pausedQueue) { calls.Add("never"); }
+    private void Never(PrintQueue printQueue) { calls.Add("never"); }
 }
